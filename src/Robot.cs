@@ -1,0 +1,160 @@
+using System;
+
+namespace proDispensing
+{
+    class Robot
+    {
+        public string strRobotIP = "192.168.1.9";
+        public int intRobotStatusPort = 502;
+        public int intRobotControlPort = 29999;
+        public int intRobotStatusPosition = 258;
+        public int intRobotDoorStatusPosition = 30;
+        public int intRobotReadynessPosition = 130;
+        public int intRobotFeedbackPosition = 131;
+        public int intRobotStationPosition = 132;
+        public int intRobotAlarmPosition = 133;
+        public int intDoorStatus;
+        public bool boolFrontUpper;
+        public bool boolRearUpper;
+        public bool boolFrontLower;
+        public bool boolRearLower;
+        public bool boolFrontLowerCylinder;
+        public bool boolRearLowerCylinder;
+        public bool boolUndefined1;
+        public bool boolUndefined2;
+        public string strRobotStatus;
+
+        public int DoorStatus(string strIP, int intPort, int intPosition)
+        {
+            int intReturnValue = 0;
+            bool[] cBit = new bool[8];
+
+            try
+            {
+                EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
+                modbusClient.Connect();
+               
+                int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+                int intvalue = readValue[0];
+                intDoorStatus = intvalue;
+                Variables.intDoorStatus = intDoorStatus;
+                string strBit = Convert.ToString(intvalue, 2);
+                while (strBit.Length < 8) strBit = "0" + strBit;
+                for (int i = 0; i < cBit.Length; i++)
+                {
+                    cBit[i] = strBit.Substring(i, 1) == "1" ? true : false;
+                }
+
+                boolFrontUpper = Convert.ToBoolean(cBit[0]);
+                boolRearUpper = Convert.ToBoolean(cBit[1]);
+                boolFrontLower = Convert.ToBoolean(cBit[2]);
+                boolRearLower = Convert.ToBoolean(cBit[3]);
+                boolFrontLowerCylinder = Convert.ToBoolean(cBit[4]);
+                boolRearLowerCylinder = Convert.ToBoolean(cBit[5]);
+                boolUndefined1 = Convert.ToBoolean(cBit[6]);
+                boolUndefined2 = Convert.ToBoolean(cBit[7]);
+
+
+                intReturnValue = 1;
+            }
+            catch
+            {
+                intReturnValue = 0;
+            }
+            return intReturnValue;
+        }
+
+        public int RobotStatus(string strIP, int intPort, int intPosition)
+        {
+            int intReturnValue = 8;
+            try
+            {
+                EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
+                modbusClient.Connect();
+
+                int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+                intReturnValue = readValue[0];
+
+                switch (intReturnValue)
+                {
+                    case 0:
+                        strRobotStatus = "Disconnected";
+                        break;
+                    case 1:
+                        strRobotStatus = "Confirm Safety";
+                        break;
+                    case 2:
+                        strRobotStatus = "Booting";
+                        break;
+                    case 3:
+                        strRobotStatus = "Power Off";
+                        break;
+                    case 4:
+                        strRobotStatus = "Power On";
+                        break;
+                    case 5:
+                        strRobotStatus = "Idle";
+                        break;
+                    case 6:
+                        strRobotStatus = "Backdrive";
+                        break;
+                    case 7:
+                        strRobotStatus = "Running";
+                        break;
+                    default:
+                        strRobotStatus = "Undefined";
+                        break;
+                }
+            }
+            catch
+            {
+                intReturnValue = 8;
+            }
+            return intReturnValue;
+        }
+
+        public int RobotReadyness(string strIP, int intPort, int intPosition)
+        {
+            EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
+            modbusClient.Connect();
+
+            int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+            int intReturnValue = readValue[0];
+
+            return intReturnValue;
+        }
+
+        public int RobotFeedback(string strIP, int intPort, int intPosition)
+        {
+            EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
+            modbusClient.Connect();
+
+            int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+            int intReturnValue = readValue[0];
+
+            return intReturnValue;
+        }
+
+        public int RobotStation(string strIP, int intPort, int intPosition)
+        {
+            EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
+            modbusClient.Connect();
+
+            int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+            int intReturnValue = readValue[0];
+
+            return intReturnValue;
+        }
+
+        public int RobotAlarm(string strIP, int intPort, int intPosition)
+        {
+            EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
+            modbusClient.Connect();
+
+            int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+            int intReturnValue = readValue[0];
+
+            return intReturnValue;
+        }
+    }
+}

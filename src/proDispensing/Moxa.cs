@@ -1,0 +1,219 @@
+using System;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using EasyModbus;
+
+namespace proDispensing
+{
+    class Moxa
+    {
+        public string strIOModuleIP = "203.0.113.254";
+        public int intIOModulePort = 502;
+        public bool[] boolInputValue = new bool[8];
+
+        public int WriteOutput(string strIP, int intPort, int intPosition, bool boolValue)
+        {
+            int returnvalue = 0;
+
+            try
+            {
+                ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
+                MoxaClient.Connect();
+                MoxaClient.WriteSingleCoil(intPosition, boolValue);
+                MoxaClient.Disconnect();
+                returnvalue = 1;
+            }
+            catch
+            {
+                returnvalue = 0;
+            }
+
+            return returnvalue;
+        }
+
+        public int SetOn(string strIP, int intPort, int intPosition)
+        {
+            int returnvalue = 0;
+
+            try
+            {
+                ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
+                MoxaClient.Connect();
+                switch (intPosition)
+                {
+                    case 0:
+                        MoxaClient.WriteSingleRegister(52, 1);
+                        MoxaClient.WriteSingleRegister(68, 1);
+                        break;
+                    case 1:
+                        MoxaClient.WriteSingleRegister(53, 1);
+                        MoxaClient.WriteSingleRegister(69, 1);
+                        break;
+                    case 2:
+                        MoxaClient.WriteSingleRegister(54, 1);
+                        MoxaClient.WriteSingleRegister(70, 1);
+                        break;
+                    case 3:
+                        MoxaClient.WriteSingleRegister(55, 1);
+                        MoxaClient.WriteSingleRegister(71, 1);
+                        break;
+                    case 4:
+                        MoxaClient.WriteSingleRegister(56, 1);
+                        MoxaClient.WriteSingleRegister(72, 1);
+                        break;
+                    case 5:
+                        MoxaClient.WriteSingleRegister(57, 1);
+                        MoxaClient.WriteSingleRegister(73, 1);
+                        break;
+                    case 6:
+                        MoxaClient.WriteSingleRegister(58, 1);
+                        MoxaClient.WriteSingleRegister(74, 1);
+                        break;
+                    case 7:
+                        MoxaClient.WriteSingleRegister(59, 1);
+                        MoxaClient.WriteSingleRegister(75, 1);
+                        break;
+                }
+                MoxaClient.Disconnect();
+                returnvalue = 1;
+            }
+            catch
+            {
+                returnvalue = 0;
+            }
+
+            return returnvalue;
+        }
+
+        public int SetPulse(string strIP, int intPort, int intPosition)
+        {
+            int returnvalue = 0;
+
+            try
+            {
+                ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
+                MoxaClient.Connect();
+                switch (intPosition)
+                {
+                    case 0:
+                        MoxaClient.WriteSingleRegister(52, 1000);
+                        MoxaClient.WriteSingleRegister(68, 1000);
+                        break;
+                    case 1:
+                        MoxaClient.WriteSingleRegister(53, 1000);
+                        MoxaClient.WriteSingleRegister(69, 1000);
+                        break;
+                    case 2:
+                        MoxaClient.WriteSingleRegister(54, 1000);
+                        MoxaClient.WriteSingleRegister(70, 1000);
+                        break;
+                    case 3:
+                        MoxaClient.WriteSingleRegister(55, 1000);
+                        MoxaClient.WriteSingleRegister(71, 1000);
+                        break;
+                    case 4:
+                        MoxaClient.WriteSingleRegister(56, 1000);
+                        MoxaClient.WriteSingleRegister(72, 1000);
+                        break;
+                    case 5:
+                        MoxaClient.WriteSingleRegister(57, 1000);
+                        MoxaClient.WriteSingleRegister(73, 1000);
+                        break;
+                    case 6:
+                        MoxaClient.WriteSingleRegister(58, 1000);
+                        MoxaClient.WriteSingleRegister(74, 1000);
+                        break;
+                    case 7:
+                        MoxaClient.WriteSingleRegister(59, 1000);
+                        MoxaClient.WriteSingleRegister(75, 1000);
+                        break;
+                }
+                MoxaClient.Disconnect();
+                returnvalue = 1;
+            }
+            catch
+            {
+                returnvalue = 0;
+            }
+
+            return returnvalue;
+        }
+
+        public int intReadInput(string strIP, int intPort, int intPosition)
+        {
+            try
+            {
+                ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
+                MoxaClient.Connect();
+                bool[] inputs = MoxaClient.ReadDiscreteInputs(intPosition, 4);
+                MoxaClient.Disconnect();
+                boolInputValue[0] = Convert.ToBoolean(inputs[0]);
+                boolInputValue[1] = inputs[1];
+                boolInputValue[2] = inputs[2];
+                boolInputValue[3] = inputs[3];
+                return 1;
+            }
+            catch
+            {
+                return 0;
+            }
+        }
+
+        public void LockUpperDoor(string strMoxaIP)
+        {
+            WriteOutput(strMoxaIP, 502, 4, false); //--Machine A door
+            WriteOutput(strMoxaIP, 502, 5, false); //--Machine B door
+        }
+
+        public void LockLowerDoor(string strMoxaIP)
+        {
+            WriteOutput(strMoxaIP, 502, 6, true); //--Loading door A
+            WriteOutput(strMoxaIP, 502, 7, true); //--Loading door B
+        }
+
+        public void UnlockUpperDoor(string strMoxaIP)
+        {
+            WriteOutput(strMoxaIP, 502, 4, true); //--Machine A door
+            WriteOutput(strMoxaIP, 502, 5, true); //--Machine B door
+        }
+
+        public void UnlockLowerDoor(string strMoxaIP)
+        {
+            WriteOutput(strMoxaIP, 502, 6, false); //--Loading door A
+            WriteOutput(strMoxaIP, 502, 7, false); //--Loading door B
+        }
+
+        public void ClearAllLight(string strMoxaIP)
+        {
+            WriteOutput(strMoxaIP, 502, 16, false);
+            WriteOutput(strMoxaIP, 502, 17, false);
+            WriteOutput(strMoxaIP, 502, 18, false);
+            WriteOutput(strMoxaIP, 502, 19, false);
+        }
+        public void GreenLightOn(string strMoxaIP)
+        {
+            ClearAllLight(strMoxaIP);
+            SetOn(strMoxaIP, 502, 1);
+            WriteOutput(strMoxaIP, 502, 18, true);
+        }
+        public void YellowLightOn(string strMoxaIP)
+        {
+            ClearAllLight(strMoxaIP);
+            SetOn(strMoxaIP, 502, 1);
+            WriteOutput(strMoxaIP, 502, 17, true);
+        }
+        public void RedLightOn(string strMoxaIP)
+        {
+            ClearAllLight(strMoxaIP);
+            SetPulse(strMoxaIP, 502, 0);
+            WriteOutput(strMoxaIP, 502, 16, true);
+        }
+
+        public void BuzzerOn(string strMoxaIP)
+        {
+            ClearAllLight(strMoxaIP);
+            SetPulse(strMoxaIP, 502, 0);
+            WriteOutput(strMoxaIP, 502, 19, true);
+        }
+    }
+}

@@ -1,0 +1,455 @@
+namespace proDispensing {
+	using System;
+	using System.Data;
+	using System.Drawing;
+	using System.Windows.Forms;
+
+	public class frmCtrl : System.Windows.Forms.Form {
+		private string sql;
+		private Button btnValue;
+        private TextBox txtValue;
+        private Label label1;
+        private TextBox txtPosition;
+        private Button btnStart;
+        private Label label2;
+        private ListView lvRecipe;
+        private ColumnHeader columnHeader1;
+        private ColumnHeader columnHeader2;
+        private ColumnHeader columnHeader5;
+        private ColumnHeader columnHeader3;
+        private Button btnStop;
+        private Timer timer1;
+        private Button button1;
+        private TextBox textBox1;
+        private TextBox txt131;
+        private Label label3;
+        private Label label4;
+        private TextBox txt132;
+        private Label label5;
+        private TextBox txt133;
+
+        private DataTable tbl = new DataTable ();
+		private DBClass obj = new DBClass ();
+
+		private string strMoxaIP = "";
+
+        private System.ComponentModel.IContainer components = null;
+
+        public frmCtrl() {
+			InitializeComponent ();
+            RefreshRecepiList();
+
+            sql = "select * from tbl_setting";
+            tbl = obj.GetRecords(sql);
+            
+            strMoxaIP = tbl.Rows[0]["io_module_ip"].ToString();
+
+            sql = "select * from tbl_recipe where selected = 1";
+            tbl = obj.GetRecords(sql);
+            txtValue.Text = tbl.Rows[0]["model_number"].ToString();
+
+		}
+
+		private void btnValue_Click(object sender, System.EventArgs e) {
+            CtrlClass obj1 = new CtrlClass();
+            obj1.WriteOutput("192.168.1.9", 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
+
+            
+
+		}
+
+        private void btnStart_Click (object sender, EventArgs e) {
+            CtrlClass obj1 = new CtrlClass();
+            obj1.WriteOutput("192.168.1.9", 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
+            if (lvRecipe.SelectedItems[0].Text == "1") {
+
+                frmOperatingParameters newForm = new frmOperatingParameters();
+                bool hasForms = CheckForDuplicateForm(newForm);
+
+                if (hasForms) {
+                    return;
+                }
+                if (!hasForms) {
+                    newForm.MdiParent = this.MdiParent;
+                    newForm.Show();
+                } 
+
+            } else if (lvRecipe.SelectedItems[0].Text == "2") {
+                frmModelB newForm = new frmModelB();
+                bool hasForms = CheckForDuplicateForm(newForm);
+
+                if (hasForms) {
+                    return;
+                }
+                if (!hasForms) {
+                    newForm.MdiParent = this.MdiParent;
+                    newForm.Show();
+                }
+
+            }
+            LockUpperDoor();
+            LockLowerDoor();
+        }
+
+        private void RefreshRecepiList() {
+
+            string sql;
+            DataTable tbl = new DataTable();
+            DBClass obj = new DBClass();
+            int i = 0;
+
+            sql = "SELECT * FROM tbl_recipe where active = 1";
+
+
+            tbl = obj.GetRecords(sql);
+            lvRecipe.Items.Clear();
+            while (i < tbl.Rows.Count) {
+                ListViewItem lvi = lvRecipe.Items.Add(tbl.Rows[i]["id"].ToString());
+                lvi.SubItems.Add(tbl.Rows[i]["model_number"].ToString());
+                lvi.SubItems.Add(tbl.Rows[i]["name"].ToString());
+
+                i += 1;
+            }
+        }
+
+        private int LockUpperDoor() {
+            int iErr = 0;
+            Moxa objA = new Moxa();
+            iErr = objA.WriteOutput(strMoxaIP, 502, 4, true);
+            iErr = objA.WriteOutput(strMoxaIP, 502, 5, true);
+
+            return iErr;
+        }
+
+        private int LockLowerDoor() {
+            int iErr = 0;
+            Moxa obj = new Moxa();
+            iErr = obj.WriteOutput(strMoxaIP, 502, 6, true);
+            iErr = obj.WriteOutput(strMoxaIP, 502, 7, true);
+
+            return iErr;
+        }
+
+        private int UnLockUpperDoor() {
+            int iErr = 0;
+            Moxa obj2 = new Moxa();
+            iErr = obj2.WriteOutput(strMoxaIP, 502, 4, false);
+            iErr = obj2.WriteOutput(strMoxaIP, 502, 5, false);
+
+            return iErr;
+        }
+
+        private int UnLockLowerDoor() {
+            int iErr = 0;
+
+            Moxa obj = new Moxa();
+            iErr = obj.WriteOutput(strMoxaIP, 502, 6, false);
+            iErr = obj.WriteOutput(strMoxaIP, 502, 7, false);
+            return iErr;
+        }
+
+        private void lvRecipe_Click(object sender, EventArgs e) {
+            txtValue.Text = lvRecipe.SelectedItems[0].SubItems[1].Text;
+            
+        }
+
+        private void timer1_Tick(object sender, EventArgs e) {
+        }
+
+        private void btnStop_Click(object sender, EventArgs e) {
+            CtrlClass obj = new CtrlClass();
+
+            obj.WriteOutput("192.168.1.9", 502, 128, 0);
+            System.Threading.Thread.Sleep(500);
+            obj.WriteOutput("192.168.1.9", 502, 129, 0);
+
+            System.Threading.Thread.Sleep(500);
+
+            Incoming obj1 = new Incoming();
+            obj1.strGlobalMachineStatus = "Stopped";
+            UnLockUpperDoor();
+            UnLockLowerDoor();
+            turn_on_yellow_light();
+        }
+
+        private bool CheckForDuplicateForm(Form newForm) {
+            bool hasForms = false;
+            foreach (Form frm in this.MdiParent.MdiChildren) {
+                if (frm.GetType() == newForm.GetType()) {
+                    frm.Activate();
+                    hasForms = true;
+                }
+            }
+            return hasForms;
+        }
+
+        private void turn_on_yellow_light() {
+            Moxa obj = new Moxa();
+            if (obj.WriteOutput(strMoxaIP, 502, 16, false) == 0) {
+
+            }
+            if (obj.WriteOutput(strMoxaIP, 502, 19, false) == 0) {
+
+            }
+            if (obj.WriteOutput(strMoxaIP, 502, 17, false) == 0) {
+
+            }
+            if (obj.WriteOutput(strMoxaIP, 502, 18, false) == 0) {
+
+            }
+            obj.SetOn(strMoxaIP, 502, 1);
+            if (obj.WriteOutput(strMoxaIP, 502, 17, true) == 0) {
+
+            }
+        }
+        private void frmCtrl_Load(object sender, EventArgs e) {
+            this.Left = 5;
+            this.Top = 411;
+        }
+
+        private void button1_Click(object sender, EventArgs e) {
+
+            textBox1.Text = this.Left.ToString () + " " + this.Top.ToString ();
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
+            this.btnValue = new Button();
+            this.txtValue = new TextBox();
+            this.label1 = new Label();
+            this.txtPosition = new TextBox();
+            this.btnStart = new Button();
+            this.label2 = new Label();
+            this.lvRecipe = new ListView();
+            this.columnHeader3 = new ColumnHeader();
+            this.columnHeader5 = new ColumnHeader();
+            this.columnHeader1 = new ColumnHeader();
+            this.columnHeader2 = new ColumnHeader();
+            this.btnStop = new Button();
+            this.timer1 = new Timer(this.components);
+            this.button1 = new Button();
+            this.textBox1 = new TextBox();
+            this.txt131 = new TextBox();
+            this.label3 = new Label();
+            this.label4 = new Label();
+            this.txt132 = new TextBox();
+            this.label5 = new Label();
+            this.txt133 = new TextBox();
+            this.SuspendLayout();
+            // 
+            // btnValue
+            // 
+            this.btnValue.Location = new Point(313, 315);
+            this.btnValue.Name = "btnValue";
+            this.btnValue.Size = new Size(98, 28);
+            this.btnValue.TabIndex = 0;
+            this.btnValue.Text = "Send";
+            this.btnValue.UseVisualStyleBackColor = true;
+            this.btnValue.Click += new EventHandler(this.btnValue_Click);
+            // 
+            // txtValue
+            // 
+            this.txtValue.Location = new Point(180, 318);
+            this.txtValue.Name = "txtValue";
+            this.txtValue.Size = new Size(118, 20);
+            this.txtValue.TabIndex = 1;
+            this.txtValue.Text = "0";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(38, 318);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(34, 13);
+            this.label1.TabIndex = 2;
+            this.label1.Text = "Value";
+            // 
+            // txtPosition
+            // 
+            this.txtPosition.Location = new Point(78, 318);
+            this.txtPosition.Name = "txtPosition";
+            this.txtPosition.Size = new Size(71, 20);
+            this.txtPosition.TabIndex = 3;
+            this.txtPosition.Text = "128";
+            // 
+            // btnStart
+            // 
+            this.btnStart.BackColor = Color.FromArgb(0, 192, 0);
+            this.btnStart.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btnStart.Location = new Point(41, 118);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new Size(191, 57);
+            this.btnStart.TabIndex = 4;
+            this.btnStart.Text = "Start";
+            this.btnStart.UseVisualStyleBackColor = false;
+            this.btnStart.Click += new EventHandler(this.btnStart_Click);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.label2.Location = new Point(37, 280);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(119, 20);
+            this.label2.TabIndex = 5;
+            this.label2.Text = "Select Recipies";
+            // 
+            // lvRecipe
+            // 
+            this.lvRecipe.Columns.AddRange(new ColumnHeader[] {
+            this.columnHeader3,
+            this.columnHeader5,
+            this.columnHeader1,
+            this.columnHeader2});
+            this.lvRecipe.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.lvRecipe.FullRowSelect = true;
+            this.lvRecipe.GridLines = true;
+            this.lvRecipe.Location = new Point(1, 1);
+            this.lvRecipe.Name = "lvRecipe";
+            this.lvRecipe.Size = new Size(515, 111);
+            this.lvRecipe.TabIndex = 6;
+            this.lvRecipe.UseCompatibleStateImageBehavior = false;
+            this.lvRecipe.View = View.Details;
+            this.lvRecipe.Click += new EventHandler(this.lvRecipe_Click);
+            // 
+            // columnHeader3
+            // 
+            this.columnHeader3.Text = "Recipe Id";
+            this.columnHeader3.Width = 0;
+            // 
+            // columnHeader5
+            // 
+            this.columnHeader5.Text = "Recipe #";
+            this.columnHeader5.Width = 100;
+            // 
+            // columnHeader1
+            // 
+            this.columnHeader1.Text = "Model Name";
+            this.columnHeader1.Width = 160;
+            // 
+            // columnHeader2
+            // 
+            this.columnHeader2.Text = "Description";
+            this.columnHeader2.Width = 240;
+            // 
+            // btnStop
+            // 
+            this.btnStop.BackColor = Color.FromArgb(255, 128, 128);
+            this.btnStop.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btnStop.Location = new Point(274, 118);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new Size(189, 57);
+            this.btnStop.TabIndex = 7;
+            this.btnStop.Text = "Stop";
+            this.btnStop.UseVisualStyleBackColor = false;
+            this.btnStop.Click += new EventHandler(this.btnStop_Click);
+            // 
+            // timer1
+            // 
+            this.timer1.Interval = 1000;
+            this.timer1.Tick += new EventHandler(this.timer1_Tick);
+            // 
+            // button1
+            // 
+            this.button1.Location = new Point(406, 218);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(75, 23);
+            this.button1.TabIndex = 8;
+            this.button1.Text = "button1";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new EventHandler(this.button1_Click);
+            // 
+            // textBox1
+            // 
+            this.textBox1.Location = new Point(406, 246);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Size = new Size(100, 20);
+            this.textBox1.TabIndex = 9;
+            // 
+            // txt131
+            // 
+            this.txt131.Location = new Point(562, 12);
+            this.txt131.Name = "txt131";
+            this.txt131.Size = new Size(73, 20);
+            this.txt131.TabIndex = 10;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new Point(531, 16);
+            this.label3.Name = "label3";
+            this.label3.Size = new Size(25, 13);
+            this.label3.TabIndex = 11;
+            this.label3.Text = "131";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new Point(531, 42);
+            this.label4.Name = "label4";
+            this.label4.Size = new Size(25, 13);
+            this.label4.TabIndex = 12;
+            this.label4.Text = "132";
+            // 
+            // txt132
+            // 
+            this.txt132.Location = new Point(562, 38);
+            this.txt132.Name = "txt132";
+            this.txt132.Size = new Size(73, 20);
+            this.txt132.TabIndex = 13;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new Point(531, 68);
+            this.label5.Name = "label5";
+            this.label5.Size = new Size(25, 13);
+            this.label5.TabIndex = 14;
+            this.label5.Text = "133";
+            // 
+            // txt133
+            // 
+            this.txt133.Location = new Point(562, 64);
+            this.txt133.Name = "txt133";
+            this.txt133.Size = new Size(73, 20);
+            this.txt133.TabIndex = 15;
+            // 
+            // frmCtrl
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(647, 186);
+            this.Controls.Add(this.txt133);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.txt132);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txt131);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnStop);
+            this.Controls.Add(this.lvRecipe);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.btnStart);
+            this.Controls.Add(this.txtPosition);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txtValue);
+            this.Controls.Add(this.btnValue);
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmCtrl";
+            this.Text = "Control";
+            this.Load += new EventHandler(this.frmCtrl_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

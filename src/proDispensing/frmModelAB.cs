@@ -1,0 +1,117 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace proDispensing
+{
+    public partial class frmModelAB : Form
+    {
+        private frmMain m_parent = null;
+        private string strPrevStation = "";
+        private string strPrevStationProgress = "";
+        private bool boolRejecCounted = false;
+        private int intUnitCount = 0;
+        private int intUPH = 0;
+        private string sql = "";
+        DataTable tbl = new DataTable();
+        DBClass obj = new DBClass();
+
+        string strMoxaIP = "";
+        public frmModelAB()
+        {
+            InitializeComponent();
+
+            sql = "select * from tbl_setting";
+            tbl = obj.GetRecords(sql);
+            strMoxaIP = tbl.Rows[0]["io_module_ip"].ToString();
+
+            sql = "select * from tbl_users where logged_in = 1";
+            tbl = obj.GetRecords(sql);
+            lblLoggedInUser.Text = "Logged In Operator: " + tbl.Rows[0]["name"].ToString();
+
+            sql = "select * from tbl_recipe where selected = 1";
+            tbl = obj.GetRecords(sql);
+            lblSelectedModel.Text = "Product Model: " + tbl.Rows[0]["name"].ToString();
+
+            sql = "select * from tbl_recipe where id = 3";
+            tbl = obj.GetRecords(sql);
+            lblTargetOutput.Text = tbl.Rows[0]["qty"].ToString();
+        }
+
+        private void btnStart_Click(object sender, EventArgs e)
+        {
+            string sql;
+            DataTable tbl = new DataTable();
+            DBClass obj = new DBClass();
+
+            sql = "select * from tbl_recipe where id = 3";
+            tbl = obj.GetRecords(sql);
+
+            if (tbl.Rows[0]["on_reject_hold"].ToString() == "1")
+            {
+                MessageBox.Show("Machine Held For Inspection");
+            }
+            else
+            {
+                Start();
+            }
+        }
+        private void Start()
+        {
+            CtrlClass ctrlobj = new CtrlClass();
+            ctrlobj.WriteOutput("192.168.1.9", 502, 128, 3); //--Stamping Mode
+            Thread.Sleep(1500);
+            ctrlobj.WriteOutput("192.168.1.9", 502, 129, 1); //--Write Start Run
+            Thread.Sleep(200);
+            ctrlobj.WriteOutput("192.168.1.9", 502, 134, Variables.intRunQty); //--write run qty
+            LockUpperDoor();
+            LockLowerDoor();
+        }
+
+        private void Stop()
+        {
+            CtrlClass ctrlobj = new CtrlClass();
+            ctrlobj.WriteOutput("192.168.1.9", 502, 128, 0); //--Stamping Mode
+            Thread.Sleep(500);
+            ctrlobj.WriteOutput("192.168.1.9", 502, 129, 0); //--Write Start Run
+            Thread.Sleep(500);
+            Incoming incoming = new Incoming();
+            incoming.strGlobalMachineStatus = "Stopped";
+            if (Variables.strMachineStatus == "RUNNING")
+            {
+                Variables.strMachineStatus = "STOPPING"; //--For normal stop
+            }
+        }
+
+
+        private int LockUpperDoor()
+        {
+            int returnvalue = 0;
+
+            Moxa moxaObj = new Moxa();
+            returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 4, true); //--Machine A door
+            returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 5, true); //--Machine B door
+
+            return returnvalue;
+        }
+
+        private int LockLowerDoor()
+        {
+            int returnvalue = 0;
+
+            Moxa moxaObj = new Moxa();
+            returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 6, true); //--Loading door A
+            returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 7, true); //--Loading door B
+
+            return returnvalue;
+        }
+
+        private void btnStop_Click(object sender, EventArgs e)
+        {
+            Stop();
+        }
+    }
+}
