@@ -452,14 +452,14 @@ namespace proDispensing
                 strSQLString = "SELECT * FROM tbl_transactions WHERE model_id = '" + EscapeSql(strModelId) + "' ";
                 strSQLString += "AND complete = 1 ";
                 strSQLString += "AND (HOUR(time) between 0 and 6) ";
-                strSQLString += "AND DATE = CURDATE() ";
+                strSQLString += "AND DATE = DATE(NOW() - INTERVAL 8 HOUR) + INTERVAL 1 DAY ";
                 MyDataTable = DBC.GetRecords(strSQLString);
                 intReturnValue = MyDataTable.Rows.Count;
 
                 strSQLString = "SELECT * FROM tbl_transactions WHERE model_id = '" + EscapeSql(strModelId) + "' ";
                 strSQLString += "AND complete = 1 ";
                 strSQLString += "AND (HOUR(time) between 19 and 23) ";
-                strSQLString += "AND DATE = subdate(current_date, 1) ";
+                strSQLString += "AND DATE = DATE(NOW() - INTERVAL 8 HOUR) ";
                 MyDataTable = DBC.GetRecords(strSQLString);
                 intReturnValue += MyDataTable.Rows.Count;
             }
@@ -494,7 +494,7 @@ namespace proDispensing
             else
             {
                 strSQLString = "SELECT sum(idle_time) as total_idle_time FROM tbl_idle_time_log WHERE  (HOUR(time) between 0 and 6) ";
-                strSQLString += "AND DATE = CURDATE() ";
+                strSQLString += "AND DATE = DATE(NOW() - INTERVAL 8 HOUR) + INTERVAL 1 DAY ";
                 MyDataTable = DBC.GetRecords(strSQLString);
                 try
                 {
@@ -506,7 +506,7 @@ namespace proDispensing
                 }
 
                 strSQLString = "SELECT sum(idle_time) as total_idle_time FROM tbl_idle_time_log WHERE  (HOUR(time) between 19 and 23) ";
-                strSQLString += "AND DATE = subdate(current_date, 1) ";
+                strSQLString += "AND DATE = DATE(NOW() - INTERVAL 8 HOUR) ";
                 MyDataTable = DBC.GetRecords(strSQLString);
                 try
                 {
@@ -668,14 +668,14 @@ namespace proDispensing
                 strSQLString = "SELECT * FROM tbl_transactions WHERE model_id = '" + EscapeSql(strModelId) + "' ";
                 strSQLString += "AND reject = 1 ";
                 strSQLString += "AND (HOUR(time) between 0 and 6) ";
-                strSQLString += "AND DATE = CURDATE() ";
+                strSQLString += "AND DATE = DATE(NOW() - INTERVAL 8 HOUR) + INTERVAL 1 DAY ";
                 MyDataTable = DBC.GetRecords(strSQLString);
                 intReturnValue = MyDataTable.Rows.Count;
 
                 strSQLString = "SELECT * FROM tbl_transactions WHERE model_id = '" + EscapeSql(strModelId) + "' ";
                 strSQLString += "AND reject = 1 ";
                 strSQLString += "AND (HOUR(time) between 19 and 23) ";
-                strSQLString += "AND DATE = subdate(current_date, 1) ";
+                strSQLString += "AND DATE = DATE(NOW() - INTERVAL 8 HOUR) ";
                 MyDataTable = DBC.GetRecords(strSQLString);
                 intReturnValue += MyDataTable.Rows.Count;
             }

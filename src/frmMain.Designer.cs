@@ -282,11 +282,13 @@ namespace proDispensing
             // 
             // timerCommand
             // 
+            this.timerCommand.Enabled = true;
             this.timerCommand.Interval = 2000;
             this.timerCommand.Tick += new System.EventHandler(this.timerCommand_Tick);
             // 
             // timerMoxa
             // 
+            this.timerMoxa.Enabled = true;
             this.timerMoxa.Interval = 500;
             this.timerMoxa.Tick += new System.EventHandler(this.timerMoxa_Tick);
             // 

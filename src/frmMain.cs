@@ -37,7 +37,7 @@ namespace proDispensing
                 cComm.Show();
             }
 
-            frmManualMode cManual = new frmManualMode();
+            frmCtrl cManual = new frmCtrl();
 
             bool boolResulManual = CheckForDuplicateForm(cManual);
             if (boolResulManual) return;
@@ -95,7 +95,7 @@ namespace proDispensing
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
 
-            frmMapping cReset = new frmMapping();
+            frmCtrl cReset = new frmCtrl();
             bool boolResultReset = CheckForDuplicateForm(cReset);
             if (boolResultReset) return;
 
@@ -110,7 +110,7 @@ namespace proDispensing
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
 
-            frmManualMode cManual = new frmManualMode();
+            frmCtrl cManual = new frmCtrl();
             bool boolResulManual = CheckForDuplicateForm(cManual);
             if (boolResulManual) return;
 
@@ -157,7 +157,7 @@ namespace proDispensing
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
         {
-            frmUPH cUPH = new frmUPH();
+            frmModelAB cUPH = new frmModelAB();
 
             bool boolResultUPH = CheckForDuplicateForm(cUPH);
             if (boolResultUPH) return;
@@ -367,6 +367,7 @@ namespace proDispensing
 
             Variables.strCurrentUser = "";
             Variables.strCurrentUserType = "";
+            toolStripStatusLabel2.Text = "";
 
             CloseAllForms();
             SetMenu(false);
@@ -415,6 +416,8 @@ namespace proDispensing
                 Variables.strCurrentUser = tblUsers.Rows[0]["name"].ToString();
                 Variables.strCurrentUserId = tblUsers.Rows[0]["id"].ToString();
                 Variables.strCurrentUserType = tblUsers.Rows[0]["role"].ToString();
+                toolStripStatusLabel2.Text = Variables.strCurrentUser;
+                SetMenu(true);
                 MenuSetup(tblUsers.Rows[0]["id"].ToString(), tblUsers.Rows[0]["role"].ToString());
 
                 Variables cActLog = new Variables();
@@ -429,9 +432,10 @@ namespace proDispensing
                 sql = "select * from tbl_recipe where selected = 1";
                 tblUsers = cUserLogin.GetRecords(sql);
                 Variables.intRunQty = Int16.Parse(tblUsers.Rows[0]["qty"].ToString());
+                Variables.strCurrentModelId = tblUsers.Rows[0]["id"].ToString();
                 if(tblUsers.Rows[0]["model_number"].ToString() == "1")
                 {
-                    frmOperatingParameters x = new frmOperatingParameters();
+                    frmModelAB x = new frmModelAB();
                     bool boolResult = CheckForDuplicateForm(x);
                     if (boolResult) return;
 
@@ -443,7 +447,7 @@ namespace proDispensing
                 }
                 else if (tblUsers.Rows[0]["model_number"].ToString() == "2")
                 {
-                    frmModelB cSettingModel = new frmModelB();
+                    frmModelAB cSettingModel = new frmModelAB();
                     bool boolResultSettingModel = CheckForDuplicateForm(cSettingModel);
                     if (boolResultSettingModel) return;
 
@@ -504,7 +508,7 @@ namespace proDispensing
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
             CloseAllForms();
-            frmOperatingParameters x = new frmOperatingParameters();
+            frmModelAB x = new frmModelAB();
             bool boolResult = CheckForDuplicateForm(x);
             if (boolResult) return;
 
@@ -519,7 +523,7 @@ namespace proDispensing
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
             CloseAllForms();
-            frmModelB cSettingModel = new frmModelB();
+            frmModelAB cSettingModel = new frmModelAB();
             bool boolResultSettingModel = CheckForDuplicateForm(cSettingModel);
             if (boolResultSettingModel) return;
 
@@ -537,7 +541,7 @@ namespace proDispensing
                 if (Application.OpenForms[i].Name != "frmMain" &&
                     Application.OpenForms[i].Name != "frmLogin" &&
                     Application.OpenForms[i].Name != "frmCommLogs" &&
-                    Application.OpenForms[i].Name != "frmManualMode"
+                    Application.OpenForms[i].Name != "frmCtrl"
                     )
                 {
                     Application.OpenForms[i].Close();

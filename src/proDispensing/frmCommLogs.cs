@@ -21,9 +21,11 @@ namespace proDispensing
             strQry = "select * from tbl_setting";
             dt = db.GetRecords(strQry);
             strMoxaIP = dt.Rows[0]["io_module_ip"].ToString();
+            strRobotIP = dt.Rows[0]["robot_ip"].ToString();
         }
         private string strPrevLog = "";
         private string strMoxaIP = "";
+        private string strRobotIP = "";
         private void UpdateLogs()
         {
             String strQry;
@@ -68,7 +70,7 @@ namespace proDispensing
                     db.RunInsertDeleteUpdateQry(strQry);
 
                     CtrlClass ctrlclass = new CtrlClass();
-                    ctrlclass.WriteOutput("192.168.1.9", 502, 129, 1);
+                    ctrlclass.WriteOutput(strRobotIP, 502, 129, 1);
 
                     turn_on_green_light();
                 }
@@ -87,7 +89,7 @@ namespace proDispensing
                     db.RunInsertDeleteUpdateQry(strQry);
 
                     CtrlClass ctrlclass = new CtrlClass();
-                    ctrlclass.WriteOutput("192.168.1.9", 502, 129, 1);
+                    ctrlclass.WriteOutput(strRobotIP, 502, 129, 1);
 
 
                     turn_on_green_light();
@@ -107,7 +109,7 @@ namespace proDispensing
                     db.RunInsertDeleteUpdateQry(strQry);
 
                     CtrlClass ctrlclass = new CtrlClass();
-                    ctrlclass.WriteOutput("192.168.1.9", 502, 129, 1);
+                    ctrlclass.WriteOutput(strRobotIP, 502, 129, 1);
 
 
                     turn_on_green_light();

@@ -32,6 +32,7 @@ namespace proDispensing {
 		private DBClass obj = new DBClass ();
 
 		private string strMoxaIP = "";
+		private string strRobotIP = "";
 
         private System.ComponentModel.IContainer components = null;
 
@@ -43,6 +44,7 @@ namespace proDispensing {
             tbl = obj.GetRecords(sql);
             
             strMoxaIP = tbl.Rows[0]["io_module_ip"].ToString();
+            strRobotIP = tbl.Rows[0]["robot_ip"].ToString();
 
             sql = "select * from tbl_recipe where selected = 1";
             tbl = obj.GetRecords(sql);
@@ -52,7 +54,7 @@ namespace proDispensing {
 
 		private void btnValue_Click(object sender, System.EventArgs e) {
             CtrlClass obj1 = new CtrlClass();
-            obj1.WriteOutput("192.168.1.9", 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
+            obj1.WriteOutput(strRobotIP, 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
 
             
 
@@ -60,10 +62,10 @@ namespace proDispensing {
 
         private void btnStart_Click (object sender, EventArgs e) {
             CtrlClass obj1 = new CtrlClass();
-            obj1.WriteOutput("192.168.1.9", 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
+            obj1.WriteOutput(strRobotIP, 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
             if (lvRecipe.SelectedItems[0].Text == "1") {
 
-                frmOperatingParameters newForm = new frmOperatingParameters();
+                frmModelAB newForm = new frmModelAB();
                 bool hasForms = CheckForDuplicateForm(newForm);
 
                 if (hasForms) {
@@ -75,7 +77,7 @@ namespace proDispensing {
                 } 
 
             } else if (lvRecipe.SelectedItems[0].Text == "2") {
-                frmModelB newForm = new frmModelB();
+                frmModelAB newForm = new frmModelAB();
                 bool hasForms = CheckForDuplicateForm(newForm);
 
                 if (hasForms) {
@@ -154,14 +156,22 @@ namespace proDispensing {
         }
 
         private void timer1_Tick(object sender, EventArgs e) {
+            try {
+                CtrlClass obj1 = new CtrlClass();
+                int[] intValue = obj1.intReadInput(strRobotIP, 502, 131);
+                txt131.Text = intValue[0].ToString();
+                txt132.Text = intValue[1].ToString();
+                txt133.Text = intValue[2].ToString();
+            } catch {
+            }
         }
 
         private void btnStop_Click(object sender, EventArgs e) {
             CtrlClass obj = new CtrlClass();
 
-            obj.WriteOutput("192.168.1.9", 502, 128, 0);
+            obj.WriteOutput(strRobotIP, 502, 128, 0);
             System.Threading.Thread.Sleep(500);
-            obj.WriteOutput("192.168.1.9", 502, 129, 0);
+            obj.WriteOutput(strRobotIP, 502, 129, 0);
 
             System.Threading.Thread.Sleep(500);
 
@@ -353,6 +363,7 @@ namespace proDispensing {
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
             this.timer1.Interval = 1000;
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
             // 

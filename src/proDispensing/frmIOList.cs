@@ -12,10 +12,14 @@ namespace proDispensing
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.Timer timer1;
         private System.ComponentModel.IContainer components = null;
+        private string strWagoIP = "";
 
         public frmIOList()
         {
             InitializeComponent();
+
+            DBClass obj = new DBClass();
+            strWagoIP = obj.GetRecords("select * from tbl_setting").Rows[0]["wago_ip"].ToString();
         }
 
         private void RefreshIOList()
@@ -23,7 +27,7 @@ namespace proDispensing
             lvIO.Items.Clear();
 
             Wago obj = new Wago();
-            obj.intReadInput(obj.strWagoIP, 502, 0);
+            obj.intReadInput(strWagoIP, 502, 0);
 
             ListViewItem item1 = lvIO.Items.Add("Loading tray 1_Cylinder2_ Close");
             if (obj.boolInputValue[0]) {

@@ -47,7 +47,7 @@ namespace proDispensing {
                 tbl = obj.GetRecords(sql);
                 if (tbl.Rows[0]["model_number"].ToString() == "1") {
 
-                    frmOperatingParameters newForm = new frmOperatingParameters();
+                    frmModelAB newForm = new frmModelAB();
                     bool hasForms = CheckForDuplicateForm(newForm);
 
                     if (hasForms) {
@@ -60,7 +60,7 @@ namespace proDispensing {
 
                 } else if (tbl.Rows[0]["model_number"].ToString() == "2") {
 
-                    frmModelB newForm = new frmModelB();
+                    frmModelAB newForm = new frmModelAB();
                     bool hasForms = CheckForDuplicateForm(newForm);
 
                     if (hasForms) {

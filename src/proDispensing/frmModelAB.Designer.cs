@@ -19,6 +19,7 @@ namespace proDispensing
 
         private void InitializeComponent()
         {
+            components = new Container();
             label8 = new System.Windows.Forms.Label();
             label2 = new System.Windows.Forms.Label();
             btnStop = new System.Windows.Forms.Button();
@@ -53,6 +54,7 @@ namespace proDispensing
             label7 = new System.Windows.Forms.Label();
             label13 = new System.Windows.Forms.Label();
             pgLoading = new System.Windows.Forms.ProgressBar();
+            timer1 = new System.Windows.Forms.Timer(components);
             groupBox2.SuspendLayout();
             groupBox1.SuspendLayout();
             SuspendLayout();
@@ -416,6 +418,12 @@ namespace proDispensing
             pgLoading.TabIndex = 33;
             pgLoading.Visible = false;
             // 
+            // timer1
+            // 
+            timer1.Enabled = true;
+            timer1.Interval = 1000;
+            timer1.Tick += new System.EventHandler(timer1_Tick);
+            // 
             // frmModelAB
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -436,10 +444,12 @@ namespace proDispensing
             Controls.Add(label13);
             Controls.Add(pgLoading);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            KeyPreview = true;
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "frmModelAB";
             Text = "Model A + B";
+            KeyDown += new System.Windows.Forms.KeyEventHandler(frmModelAB_KeyDown);
             groupBox2.ResumeLayout(false);
             groupBox2.PerformLayout();
             groupBox1.ResumeLayout(false);
@@ -486,5 +496,6 @@ namespace proDispensing
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.ProgressBar pgLoading;
+        private System.Windows.Forms.Timer timer1;
     }
 }

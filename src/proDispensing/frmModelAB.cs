@@ -15,11 +15,13 @@ namespace proDispensing
         private bool boolRejecCounted = false;
         private int intUnitCount = 0;
         private int intUPH = 0;
+        private Incoming cIncoming = new Incoming();
         private string sql = "";
         DataTable tbl = new DataTable();
         DBClass obj = new DBClass();
 
         string strMoxaIP = "";
+        string strRobotIP = "";
         public frmModelAB()
         {
             InitializeComponent();
@@ -27,6 +29,7 @@ namespace proDispensing
             sql = "select * from tbl_setting";
             tbl = obj.GetRecords(sql);
             strMoxaIP = tbl.Rows[0]["io_module_ip"].ToString();
+            strRobotIP = tbl.Rows[0]["robot_ip"].ToString();
 
             sql = "select * from tbl_users where logged_in = 1";
             tbl = obj.GetRecords(sql);
@@ -62,11 +65,11 @@ namespace proDispensing
         private void Start()
         {
             CtrlClass ctrlobj = new CtrlClass();
-            ctrlobj.WriteOutput("192.168.1.9", 502, 128, 3); //--Stamping Mode
+            ctrlobj.WriteOutput(strRobotIP, 502, 128, 3); //--Stamping Mode
             Thread.Sleep(1500);
-            ctrlobj.WriteOutput("192.168.1.9", 502, 129, 1); //--Write Start Run
+            ctrlobj.WriteOutput(strRobotIP, 502, 129, 1); //--Write Start Run
             Thread.Sleep(200);
-            ctrlobj.WriteOutput("192.168.1.9", 502, 134, Variables.intRunQty); //--write run qty
+            ctrlobj.WriteOutput(strRobotIP, 502, 134, Variables.intRunQty); //--write run qty
             LockUpperDoor();
             LockLowerDoor();
         }
@@ -74,9 +77,9 @@ namespace proDispensing
         private void Stop()
         {
             CtrlClass ctrlobj = new CtrlClass();
-            ctrlobj.WriteOutput("192.168.1.9", 502, 128, 0); //--Stamping Mode
+            ctrlobj.WriteOutput(strRobotIP, 502, 128, 0); //--Stamping Mode
             Thread.Sleep(500);
-            ctrlobj.WriteOutput("192.168.1.9", 502, 129, 0); //--Write Start Run
+            ctrlobj.WriteOutput(strRobotIP, 502, 129, 0); //--Write Start Run
             Thread.Sleep(500);
             Incoming incoming = new Incoming();
             incoming.strGlobalMachineStatus = "Stopped";
@@ -112,6 +115,44 @@ namespace proDispensing
         private void btnStop_Click(object sender, EventArgs e)
         {
             Stop();
+        }
+
+        private void frmModelAB_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.S)
+            {
+                e.SuppressKeyPress = true;
+                btnStart_Click(sender, e);
+            }
+            else if (e.KeyCode == Keys.Space)
+            {
+                e.SuppressKeyPress = true;
+                Stop();
+            }
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            Variables cVariables = new Variables();
+            double dblCycleTime;
+
+            cIncoming.ProcessIncoming(Variables.strReceivedString);
+            if (cIncoming.strStation != strPrevStation)
+            {
+                if (cIncoming.strStation == "UNLOADING") cVariables.UpdateTransaction(Variables.strCurrentUserId, Variables.strCurrentModelId, "Complete");
+                if (cIncoming.strStation == "REJECT BIN") cVariables.UpdateTransaction(Variables.strCurrentUserId, Variables.strCurrentModelId, "Reject");
+                strPrevStation = cIncoming.strStation;
+            }
+
+            intUnitCount = cVariables.GetUnitCount(Variables.strCurrentUserId, Variables.strCurrentModelId);
+            if (double.TryParse(cIncoming.strCycleTime, out dblCycleTime) && dblCycleTime > 0) intUPH = (int)(3600 / dblCycleTime);
+
+            lblUnitCount.Text = intUnitCount.ToString();
+            lblReected.Text = cVariables.GetUnitRejected(Variables.strCurrentUserId, Variables.strCurrentModelId).ToString();
+            lblUph.Text = intUPH + "/" + Variables.strMachineStatus;
+            lblIdleTime.Text = Variables.intCumulativeIdleTime.ToString();
+            lblCycleTime.Text = cIncoming.strCycleTime;
+            lblDownTime.Text = (Variables.intIdleTime * 1000).ToString();
         }
     }
 }
