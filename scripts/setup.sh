@@ -19,4 +19,4 @@ load_schema() {
   mariadb -e 'DROP DATABASE IF EXISTS pro_dispensing'
   mariadb < database/pro_dispensing.sql
 }
-dotnet build tests/proDispensing.Tests -v q -nologo
+dotnet build tests/proDispensing.Tests -v q -nologo -clp:ErrorsOnly

@@ -11,7 +11,7 @@ for ip in $(mariadb -N -e 'select io_module_ip, robot_ip, wago_ip from pro_dispe
   [ -p "run/$ip.in" ] || mkfifo "run/$ip.in"
   mono stubs/ModbusDevice/bin/Debug/net48/ModbusDevice.exe "$ip" 502 <>"run/$ip.in" >"run/$ip.log" 2>&1 &
   pids="$pids $!"
-  echo "stand-in on $ip:502: echo 'hr 132 4' > run/$ip.in ; tail -f run/$ip.log"
+  echo "stand-in on $ip:502: set values in run/$ip.in, writes in run/$ip.log"
 done
 if [ -z "$DISPLAY" ]; then
   Xvfb :99 -screen 0 1366x768x24 >/dev/null 2>&1 &

@@ -136,7 +136,11 @@ namespace proDispensing
             Variables cVariables = new Variables();
             double dblCycleTime;
 
-            cIncoming.ProcessIncoming(Variables.strReceivedString);
+            if (Variables.strReceivedString != strPrevStationProgress)
+            {
+                strPrevStationProgress = Variables.strReceivedString;
+                cIncoming.ProcessIncoming(Variables.strReceivedString);
+            }
             if (cIncoming.strStation != strPrevStation)
             {
                 if (cIncoming.strStation == "UNLOADING") cVariables.UpdateTransaction(Variables.strCurrentUserId, Variables.strCurrentModelId, "Complete");

@@ -56,6 +56,17 @@ namespace proDispensing.Tests
             return cMain;
         }
 
+        public static void Login(frmMain cMain, string strCard)
+        {
+            Get<TextBox>(cMain, "txtPassword").Text = strCard;
+            Get<Button>(cMain, "btnLogin").PerformClick();
+        }
+
+        public static int Count(string strWhere)
+        {
+            return int.Parse(Value("select count(*) from " + strWhere));
+        }
+
         public static void StopTimers(object obj)
         {
             foreach (FieldInfo fi in obj.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
