@@ -45,6 +45,7 @@ namespace proDispensing.Tests
             Assert.Equal("1", Value("select logged_in from tbl_users where rfid = '0000000000'"));
             Assert.Equal("1", Variables.strCurrentModelId);
             Assert.True(Get<ToolStripMenuItem>(cMain, "accessLevelToolStripMenuItem").Available);
+            Assert.True(Get<ToolStripMenuItem>(cMain, "toolStripMenuItem4").Available);
         }
     }
 }
