@@ -6,6 +6,7 @@ missing=""
 command -v mono >/dev/null || missing="$missing mono-complete"
 command -v mariadb >/dev/null && [ -x /usr/sbin/mariadbd ] || missing="$missing mariadb-server"
 command -v xvfb-run >/dev/null || missing="$missing xvfb xauth"
+command -v openbox >/dev/null || missing="$missing openbox"
 if [ -n "$missing" ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null

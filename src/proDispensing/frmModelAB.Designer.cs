@@ -450,6 +450,7 @@ namespace proDispensing
             Name = "frmModelAB";
             Text = "Model A + B";
             KeyDown += new System.Windows.Forms.KeyEventHandler(frmModelAB_KeyDown);
+            KeyUp += new System.Windows.Forms.KeyEventHandler(frmModelAB_KeyUp);
             groupBox2.ResumeLayout(false);
             groupBox2.PerformLayout();
             groupBox1.ResumeLayout(false);

@@ -131,6 +131,11 @@ namespace proDispensing
             }
         }
 
+        private void frmModelAB_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Space) e.Handled = true; //--Space must not also click the focused button
+        }
+
         private void timer1_Tick(object sender, EventArgs e)
         {
             Variables cVariables = new Variables();

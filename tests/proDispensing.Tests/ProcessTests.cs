@@ -117,6 +117,9 @@ namespace proDispensing.Tests
             KeyEventArgs eSpace = new KeyEventArgs(Keys.Space);
             Call(cProcess, "OnKeyDown", eSpace);
             Assert.True(eSpace.SuppressKeyPress);
+            eSpace = new KeyEventArgs(Keys.Space);
+            Call(cProcess, "OnKeyUp", eSpace);
+            Assert.True(eSpace.Handled);
             Assert.Equal(new[] { 0, 0 }, new[] { RobotDevice.intRegisters[128], RobotDevice.intRegisters[129] });
             Call(cProcess, "OnKeyDown", new KeyEventArgs(Keys.S));
             Assert.Equal(new[] { 3, 1 }, new[] { RobotDevice.intRegisters[128], RobotDevice.intRegisters[129] });
