@@ -103,7 +103,6 @@ namespace proDispensing.Tests
         public void ProcessScreenStartsStopsAndHoldsOnReject()
         {
             frmMain cMain = Main();
-            Sql("update tbl_recipe set on_reject_hold = 0 where id = 3");
             Login(cMain, "0000000000");
             frmModelAB cProcess = Child<frmModelAB>(cMain);
             Array.Clear(RobotDevice.intRegisters, 128, 7);
@@ -127,7 +126,6 @@ namespace proDispensing.Tests
             Sql("update tbl_recipe set on_reject_hold = 1 where id = 3");
             Array.Clear(RobotDevice.intRegisters, 128, 7);
             List<string> strTexts = Answering(() => Call(cProcess, "OnKeyDown", new KeyEventArgs(Keys.S)));
-            Sql("update tbl_recipe set on_reject_hold = 0 where id = 3");
             Assert.Equal(new[] { "Machine Held For Inspection" }, strTexts);
             Assert.Equal(0, RobotDevice.intRegisters[129]);
         }

@@ -103,7 +103,6 @@ namespace proDispensing.Tests
             Assert.Equal(1, Count("tbl_recipe where selected = 1"));
             Assert.Equal(55, Variables.intRunQty);
             Assert.Equal("2", Variables.strCurrentModelId);
-            Sql("update tbl_recipe set selected = (id = 1), qty = 100, target_cycle_time = 30, on_reject_hold = 0 where id in (1, 2)");
         }
 
         [Fact]
