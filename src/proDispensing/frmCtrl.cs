@@ -215,6 +215,7 @@ namespace proDispensing {
         private void frmCtrl_Load(object sender, EventArgs e) {
             this.Left = 5;
             this.Top = 411;
+            timer1.Enabled = true; //--only a shown panel reads the robot
         }
 
         private void button1_Click(object sender, EventArgs e) {
@@ -363,7 +364,6 @@ namespace proDispensing {
             // 
             // timer1
             // 
-            this.timer1.Enabled = true;
             this.timer1.Interval = 1000;
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
             // 

@@ -420,7 +420,6 @@ namespace proDispensing
             // 
             // timer1
             // 
-            timer1.Enabled = true;
             timer1.Interval = 1000;
             timer1.Tick += new System.EventHandler(timer1_Tick);
             // 
@@ -451,6 +450,7 @@ namespace proDispensing
             Text = "Model A + B";
             KeyDown += new System.Windows.Forms.KeyEventHandler(frmModelAB_KeyDown);
             KeyUp += new System.Windows.Forms.KeyEventHandler(frmModelAB_KeyUp);
+            Load += new System.EventHandler(frmModelAB_Load);
             groupBox2.ResumeLayout(false);
             groupBox2.PerformLayout();
             groupBox1.ResumeLayout(false);

@@ -117,6 +117,11 @@ namespace proDispensing
             Stop();
         }
 
+        private void frmModelAB_Load(object sender, EventArgs e)
+        {
+            timer1.Enabled = true; //--only a shown screen records units; a duplicate that is not shown must not
+        }
+
         private void frmModelAB_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.S)

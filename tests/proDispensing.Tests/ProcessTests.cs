@@ -137,6 +137,7 @@ namespace proDispensing.Tests
             RobotDevice.intRegisters[132] = 0;
             Login(cMain, "0000000000");
             frmModelAB cProcess = Child<frmModelAB>(cMain);
+            Assert.False(Get<Timer>(new frmModelAB(), "timer1").Enabled);
             Variables cVariables = new Variables();
             int intCount = cVariables.GetUnitCount("", "1");
             int intComplete = Count("tbl_transactions where model_id = '1' and complete = 1");
