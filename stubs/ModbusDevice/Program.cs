@@ -40,11 +40,6 @@ namespace ModbusDevice
             new Thread(Accept) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            listener.Stop();
-        }
-
         public string Command(string strLine)
         {
             string[] strParts = strLine.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);

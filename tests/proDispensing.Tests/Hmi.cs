@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -31,14 +30,9 @@ namespace proDispensing.Tests
             new DBClass().RunInsertDeleteUpdateQry(sql);
         }
 
-        public static DataTable Rows(string sql)
-        {
-            return new DBClass().GetRecords(sql);
-        }
-
         public static string Value(string sql)
         {
-            return Rows(sql).Rows[0][0].ToString();
+            return new DBClass().GetRecords(sql).Rows[0][0].ToString();
         }
 
         // frmMain as Program.Main starts it, on the stand-ins, with its timers left to the test.
