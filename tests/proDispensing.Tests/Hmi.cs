@@ -41,6 +41,7 @@ namespace proDispensing.Tests
             foreach (Form frm in Application.OpenForms.Cast<Form>().ToList()) frm.Dispose();
             Sql("update tbl_setting set io_module_ip = '127.0.0.21', robot_ip = '127.0.0.22', wago_ip = '127.0.0.23'");
             Sql("update tbl_alarm set activated = 0, displayed = 0");
+            Sql("update tbl_users set logged_in = 0");
             Sql("update tbl_recipe set selected = (id = 1), qty = 100, target_cycle_time = 30, on_reject_hold = 0");
             Variables.strReceivedString = "";
             Variables.strAlarmString = "";

@@ -12,6 +12,8 @@ namespace proDispensing.Tests
         public void ControlPanelShowsRegistersSendsStartsAndStops()
         {
             frmMain cMain = Main();
+            Login(cMain, "0000000000"); //--frmModelAB, which Start opens, names the logged-in operator
+            Child<frmModelAB>(cMain).Dispose();
             frmCtrl cCtrl = Child<frmCtrl>(cMain);
             RobotDevice.intRegisters[131] = 7;
             RobotDevice.intRegisters[132] = 8;
