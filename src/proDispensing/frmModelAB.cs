@@ -148,13 +148,13 @@ namespace proDispensing
 
             if (Variables.strReceivedString != strPrevStationProgress)
             {
-                strPrevStationProgress = Variables.strReceivedString;
                 cIncoming.ProcessIncoming(Variables.strReceivedString);
-            }
-            if (cIncoming.strStation != strPrevStation)
-            {
-                if (cIncoming.strStation == "UNLOADING") cVariables.UpdateTransaction(Variables.strCurrentUserId, Variables.strCurrentModelId, "Complete");
-                if (cIncoming.strStation == "REJECT BIN") cVariables.UpdateTransaction(Variables.strCurrentUserId, Variables.strCurrentModelId, "Reject");
+                if (strPrevStationProgress != "" && cIncoming.strStation != strPrevStation) //--a unit is a station seen arriving, not the one the screen opens on
+                {
+                    if (cIncoming.strStation == "UNLOADING") cVariables.UpdateTransaction(Variables.strCurrentUserId, Variables.strCurrentModelId, "Complete");
+                    if (cIncoming.strStation == "REJECT BIN") cVariables.UpdateTransaction(Variables.strCurrentUserId, Variables.strCurrentModelId, "Reject");
+                }
+                strPrevStationProgress = Variables.strReceivedString;
                 strPrevStation = cIncoming.strStation;
             }
 

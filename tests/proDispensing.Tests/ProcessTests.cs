@@ -160,6 +160,8 @@ namespace proDispensing.Tests
             Station(4);
             Station(6);
             Assert.Equal(intReject + 1, Count("tbl_transactions where model_id = '1' and reject = 1"));
+            Call(new frmModelAB(), "timer1_Tick"); //--a screen opened at REJECT BIN finds that unit recorded
+            Assert.Equal(intReject + 1, Count("tbl_transactions where model_id = '1' and reject = 1"));
             Assert.Equal(cVariables.GetUnitRejected("", "1").ToString(), Get<Label>(cProcess, "lblReected").Text);
             string strCycleTime = Get<Label>(cProcess, "lblCycleTime").Text;
             Assert.Equal((int)(3600 / double.Parse(strCycleTime)) + "/" + Variables.strMachineStatus, Get<Label>(cProcess, "lblUph").Text);
