@@ -124,7 +124,7 @@ INSERT INTO tbl_access_level (user_id, role, door_status, model_recepi_setting, 
 INSERT INTO tbl_recipe (id, model_number, name, qty, target_cycle_time, on_reject_hold, selected, active) VALUES
   (1, 1, 'Model A', 100, 30, 0, 1, 1),
   (2, 2, 'Model B', 100, 30, 0, 0, 1),
-  (3, 3, 'Model A + B', 100, 30, 0, 0, 0);
+  (3, 3, 'Model A + B', 100, 30, 0, 0, 1);
 
 INSERT INTO tbl_alarm (alarm_code, alarm_description, alarm_troubleshoot) VALUES
   ('1', 'Air supply low', ''),

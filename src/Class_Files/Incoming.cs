@@ -44,7 +44,7 @@ namespace proDispensing
 
                                 TimeSpan timeDiff = DateTime.Now - strStartTime;
                                 double dblCycleTime = (double)timeDiff.TotalSeconds;
-                                strCycleTime = dblCycleTime.ToString();
+                                if (strStartTime != DateTime.MinValue) strCycleTime = dblCycleTime.ToString(); //--the first LOADING only starts the clock
                                 strStartTime = DateTime.Now;
                                 break;
 

@@ -123,7 +123,14 @@ namespace proDispensing.Tests
             Call(cProcess, "OnKeyDown", new KeyEventArgs(Keys.S));
             Assert.Equal(new[] { 3, 1 }, new[] { RobotDevice.intRegisters[128], RobotDevice.intRegisters[129] });
 
-            Sql("update tbl_recipe set on_reject_hold = 1 where id = 3");
+            Call(cMain, "batchSettingToolStripMenuItem_Click");
+            frmModelSetting cSetting = Child<frmModelSetting>(cMain);
+            Select(Get<ListView>(cSetting, "lvRecipe"), "3");
+            Call(cSetting, "lvRecipe_Click");
+            Get<CheckBox>(cSetting, "chkOnRejectHold").Checked = true;
+            Answering(() => Call(cSetting, "btnSave_Click"));
+            Call(cMain, "modelAToolStripMenuItem_Click");
+            cProcess = Child<frmModelAB>(cMain);
             Array.Clear(RobotDevice.intRegisters, 128, 7);
             List<string> strTexts = Answering(() => Call(cProcess, "OnKeyDown", new KeyEventArgs(Keys.S)));
             Assert.Equal(new[] { "Machine Held For Inspection" }, strTexts);
@@ -150,6 +157,7 @@ namespace proDispensing.Tests
             };
 
             Station(4);
+            Assert.Equal("", Get<Label>(cProcess, "lblCycleTime").Text); //--the first LOADING only starts the clock
             Station(5);
             Station(5);
             Assert.Equal(intComplete + 1, Count("tbl_transactions where model_id = '1' and complete = 1"));
