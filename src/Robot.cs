@@ -28,10 +28,10 @@ namespace proDispensing
         {
             int intReturnValue = 0;
             bool[] cBit = new bool[8];
+            EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
 
             try
             {
-                EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
                 modbusClient.Connect();
                
                 int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
@@ -61,15 +61,19 @@ namespace proDispensing
             {
                 intReturnValue = 0;
             }
+            finally
+            {
+                modbusClient.Disconnect();
+            }
             return intReturnValue;
         }
 
         public int RobotStatus(string strIP, int intPort, int intPosition)
         {
             int intReturnValue = 8;
+            EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
             try
             {
-                EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
                 modbusClient.Connect();
 
                 int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
@@ -110,51 +114,83 @@ namespace proDispensing
             {
                 intReturnValue = 8;
             }
+            finally
+            {
+                modbusClient.Disconnect();
+            }
             return intReturnValue;
         }
 
         public int RobotReadyness(string strIP, int intPort, int intPosition)
         {
             EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
-            modbusClient.Connect();
+            try
+            {
+                modbusClient.Connect();
 
-            int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
-            int intReturnValue = readValue[0];
+                int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+                int intReturnValue = readValue[0];
 
-            return intReturnValue;
+                return intReturnValue;
+            }
+            finally
+            {
+                modbusClient.Disconnect();
+            }
         }
 
         public int RobotFeedback(string strIP, int intPort, int intPosition)
         {
             EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
-            modbusClient.Connect();
+            try
+            {
+                modbusClient.Connect();
 
-            int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
-            int intReturnValue = readValue[0];
+                int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+                int intReturnValue = readValue[0];
 
-            return intReturnValue;
+                return intReturnValue;
+            }
+            finally
+            {
+                modbusClient.Disconnect();
+            }
         }
 
         public int RobotStation(string strIP, int intPort, int intPosition)
         {
             EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
-            modbusClient.Connect();
+            try
+            {
+                modbusClient.Connect();
 
-            int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
-            int intReturnValue = readValue[0];
+                int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+                int intReturnValue = readValue[0];
 
-            return intReturnValue;
+                return intReturnValue;
+            }
+            finally
+            {
+                modbusClient.Disconnect();
+            }
         }
 
         public int RobotAlarm(string strIP, int intPort, int intPosition)
         {
             EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
-            modbusClient.Connect();
+            try
+            {
+                modbusClient.Connect();
 
-            int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
-            int intReturnValue = readValue[0];
+                int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
+                int intReturnValue = readValue[0];
 
-            return intReturnValue;
+                return intReturnValue;
+            }
+            finally
+            {
+                modbusClient.Disconnect();
+            }
         }
     }
 }

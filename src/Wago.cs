@@ -12,9 +12,9 @@ namespace proDispensing
 
         public int intReadInput(string strIP, int intPort, int intPosition)
         {
+            EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
             try
             {
-                EasyModbus.ModbusClient modbusClient = new EasyModbus.ModbusClient(strIP, intPort);
                 modbusClient.Connect();
                 
 
@@ -41,6 +41,10 @@ namespace proDispensing
             catch
             {
                 return 0;
+            }
+            finally
+            {
+                modbusClient.Disconnect();
             }
 
 

@@ -12,20 +12,23 @@ namespace proDispensing
         public int WriteOutput(string strIP, int intPort, int intPosition, int intValue)
         {
             int intResult = 0;
+            ModbusClient modbusClient = new ModbusClient(strIP, intPort);
 
             try
             {
-                ModbusClient modbusClient = new ModbusClient(strIP, intPort);
                 modbusClient.Connect();
 
                 modbusClient.WriteSingleRegister(intPosition, intValue );
 
-                modbusClient.Disconnect();
                 intResult = 1;
             }
             catch
             {
                 intResult = 0;
+            }
+            finally
+            {
+                modbusClient.Disconnect();
             }
 
             return intResult;
@@ -36,8 +39,15 @@ namespace proDispensing
             int[] intValue;
 
             ModbusClient modbusClient = new ModbusClient(strIP, intPort);
-            modbusClient.Connect();
-            intValue = modbusClient.ReadHoldingRegisters(intPosition, 3);
+            try
+            {
+                modbusClient.Connect();
+                intValue = modbusClient.ReadHoldingRegisters(intPosition, 3);
+            }
+            finally
+            {
+                modbusClient.Disconnect();
+            }
 
             return intValue;
         }

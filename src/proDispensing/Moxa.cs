@@ -15,17 +15,20 @@ namespace proDispensing
         {
             int returnvalue = 0;
 
+            ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
             try
             {
-                ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
                 MoxaClient.Connect();
                 MoxaClient.WriteSingleCoil(intPosition, boolValue);
-                MoxaClient.Disconnect();
                 returnvalue = 1;
             }
             catch
             {
                 returnvalue = 0;
+            }
+            finally
+            {
+                MoxaClient.Disconnect();
             }
 
             return returnvalue;
@@ -35,9 +38,9 @@ namespace proDispensing
         {
             int returnvalue = 0;
 
+            ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
             try
             {
-                ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
                 MoxaClient.Connect();
                 switch (intPosition)
                 {
@@ -74,12 +77,15 @@ namespace proDispensing
                         MoxaClient.WriteSingleRegister(75, 1);
                         break;
                 }
-                MoxaClient.Disconnect();
                 returnvalue = 1;
             }
             catch
             {
                 returnvalue = 0;
+            }
+            finally
+            {
+                MoxaClient.Disconnect();
             }
 
             return returnvalue;
@@ -89,9 +95,9 @@ namespace proDispensing
         {
             int returnvalue = 0;
 
+            ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
             try
             {
-                ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
                 MoxaClient.Connect();
                 switch (intPosition)
                 {
@@ -128,12 +134,15 @@ namespace proDispensing
                         MoxaClient.WriteSingleRegister(75, 1000);
                         break;
                 }
-                MoxaClient.Disconnect();
                 returnvalue = 1;
             }
             catch
             {
                 returnvalue = 0;
+            }
+            finally
+            {
+                MoxaClient.Disconnect();
             }
 
             return returnvalue;
@@ -141,12 +150,11 @@ namespace proDispensing
 
         public int intReadInput(string strIP, int intPort, int intPosition)
         {
+            ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
             try
             {
-                ModbusClient MoxaClient = new ModbusClient(strIP, intPort);
                 MoxaClient.Connect();
                 bool[] inputs = MoxaClient.ReadDiscreteInputs(intPosition, 4);
-                MoxaClient.Disconnect();
                 boolInputValue[0] = Convert.ToBoolean(inputs[0]);
                 boolInputValue[1] = inputs[1];
                 boolInputValue[2] = inputs[2];
@@ -156,6 +164,10 @@ namespace proDispensing
             catch
             {
                 return 0;
+            }
+            finally
+            {
+                MoxaClient.Disconnect();
             }
         }
 

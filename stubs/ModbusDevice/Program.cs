@@ -73,7 +73,7 @@ namespace ModbusDevice
             catch (ObjectDisposedException) { }
         }
 
-        // Answers requests until the client closes or stays idle for five seconds (the program's Robot never disconnects).
+        // Answers requests until the client closes or stays idle for five seconds.
         private void Serve(TcpClient client)
         {
             using (client)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Windows.Forms;
 using ModbusDevice;
@@ -61,6 +62,13 @@ namespace proDispensing.Tests
         public static int Count(string strWhere)
         {
             return int.Parse(Value("select count(*) from " + strWhere));
+        }
+
+        // The program's open connections to a device stand-in: each read or write disconnects, so none stay open.
+        public static int Connections(string strIP)
+        {
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+                .Count(c => c.RemoteEndPoint.ToString() == strIP + ":502" && c.State == TcpState.Established);
         }
 
         public static void StopTimers(object obj)

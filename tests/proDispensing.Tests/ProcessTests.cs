@@ -38,6 +38,7 @@ namespace proDispensing.Tests
             Call(cComm, "timer1_Tick");
             Call(cComm, "timer1_Tick");
             Assert.Equal(intLogs + 1, Count("tbl_comm_log where rec_data = 'S,2'"));
+            Assert.Equal(0, Connections("127.0.0.22"));
 
             RobotDevice.intRegisters[133] = 3;
             Call(cMain, "timerSignal_Tick");

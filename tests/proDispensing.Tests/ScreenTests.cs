@@ -21,6 +21,7 @@ namespace proDispensing.Tests
             Call(cCtrl, "timer1_Tick");
             RobotDevice.intRegisters[132] = RobotDevice.intRegisters[133] = 0;
             Assert.Equal(new[] { "7", "8", "9" }, new[] { Get<TextBox>(cCtrl, "txt131").Text, Get<TextBox>(cCtrl, "txt132").Text, Get<TextBox>(cCtrl, "txt133").Text });
+            Assert.Equal(0, Connections("127.0.0.22"));
 
             Get<TextBox>(cCtrl, "txtPosition").Text = "140";
             Get<TextBox>(cCtrl, "txtValue").Text = "42";
@@ -56,6 +57,7 @@ namespace proDispensing.Tests
             Assert.Equal(new[] { "True", "False", "True", "False" }, new[] { lvStatus.Items[0].SubItems[1].Text,
                 lvStatus.Items[1].SubItems[1].Text, lvStatus.Items[2].SubItems[1].Text, lvStatus.Items[3].SubItems[1].Text });
             Assert.Equal("Running", lvStatus.Items[6].SubItems[1].Text);
+            Assert.Equal(0, Connections("127.0.0.22"));
 
             Sql("update tbl_setting set robot_ip = '127.0.0.29'");
             cStatus = new frmMachineStatus();
@@ -77,6 +79,7 @@ namespace proDispensing.Tests
             Assert.Equal(17, lvIO.Items.Count);
             Assert.Equal("True", lvIO.Items[3].SubItems[1].Text);
             Assert.Equal("false", lvIO.Items[2].SubItems[1].Text);
+            Assert.Equal(0, Connections("127.0.0.23"));
         }
 
         [Fact]
