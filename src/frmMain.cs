@@ -275,7 +275,6 @@ namespace proDispensing
                     sql += "where alarm_code = '26' ";
                     obj.RunInsertDeleteUpdateQry(sql);
                     bool boolResultAlarm = CheckForDuplicateForm(cAlarm);
-                    if (boolResultAlarm) return;
 
                     if (!boolResultAlarm)
                     {
@@ -296,7 +295,6 @@ namespace proDispensing
                     sql += "where alarm_code = '27' ";
                     obj.RunInsertDeleteUpdateQry(sql);
                     bool boolResultAlarm = CheckForDuplicateForm(cAlarm);
-                    if (boolResultAlarm) return;
 
                     if (!boolResultAlarm)
                     {
@@ -317,7 +315,6 @@ namespace proDispensing
                     sql += "where alarm_code = '28' ";
                     obj.RunInsertDeleteUpdateQry(sql);
                     bool boolResultAlarm = CheckForDuplicateForm(cAlarm);
-                    if (boolResultAlarm) return;
 
                     if (!boolResultAlarm)
                     {
@@ -338,7 +335,6 @@ namespace proDispensing
                     sql += "where alarm_code = '29' ";
                     obj.RunInsertDeleteUpdateQry(sql);
                     bool boolResultAlarm = CheckForDuplicateForm(cAlarm);
-                    if (boolResultAlarm) return;
 
                     if (!boolResultAlarm)
                     {
@@ -431,9 +427,9 @@ namespace proDispensing
                 //Get Recipe
                 sql = "select * from tbl_recipe where selected = 1";
                 tblUsers = cUserLogin.GetRecords(sql);
-                Variables.intRunQty = Int16.Parse(tblUsers.Rows[0]["qty"].ToString());
-                Variables.strCurrentModelId = tblUsers.Rows[0]["id"].ToString();
-                if(tblUsers.Rows[0]["model_number"].ToString() == "1")
+                if (tblUsers.Rows.Count > 0) Variables.intRunQty = Int16.Parse(tblUsers.Rows[0]["qty"].ToString());
+                if (tblUsers.Rows.Count > 0) Variables.strCurrentModelId = tblUsers.Rows[0]["id"].ToString();
+                if(tblUsers.Rows.Count > 0 && tblUsers.Rows[0]["model_number"].ToString() == "1")
                 {
                     frmModelAB x = new frmModelAB();
                     bool boolResult = CheckForDuplicateForm(x);
@@ -445,7 +441,7 @@ namespace proDispensing
                         x.Show();
                     }
                 }
-                else if (tblUsers.Rows[0]["model_number"].ToString() == "2")
+                else if (tblUsers.Rows.Count > 0 && tblUsers.Rows[0]["model_number"].ToString() == "2")
                 {
                     frmModelAB cSettingModel = new frmModelAB();
                     bool boolResultSettingModel = CheckForDuplicateForm(cSettingModel);

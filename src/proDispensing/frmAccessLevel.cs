@@ -131,6 +131,10 @@ private void RefreshEmployeeList()
                 if (tbl.Rows[0]["access_level"].ToString() == "1") chkAccessLevel.Checked = true;
                 else chkAccessLevel.Checked = false;
 }
+            else
+            {
+                foreach (Control ctl in Controls) if (ctl is CheckBox) ((CheckBox)ctl).Checked = false; //--no stored row: nothing ticked
+            }
         }
 
         private void btnConfirm_Click(object sender, EventArgs e)
@@ -138,6 +142,11 @@ private void RefreshEmployeeList()
             string sql;
             DataTable tbl = new DataTable();
             DBClass obj = new DBClass();
+            if ((rbRole.Checked ? cboEmployeeRole.Text : txtUserId.Text) == "") //--an empty user id or role would match the other rows
+            {
+                MessageBox.Show("Please Select A User Or Role.");
+                return;
+            }
             sql = "delete from tbl_access_level ";
 
             if (rbRole.Checked)
@@ -204,6 +213,11 @@ private void RefreshEmployeeList()
             string sql;
             DataTable tbl = new DataTable();
             DBClass obj = new DBClass();
+            if (txtUserId.Text == "") //--an empty user id would match the role rows
+            {
+                MessageBox.Show("Please Select A User.");
+                return;
+            }
             sql = "delete from tbl_access_level ";
             sql = sql + "where user_id = @user_id ";
 

@@ -67,7 +67,7 @@ namespace proDispensing
 
             Moxa objMoxa = new Moxa();
             intResult = objMoxa.WriteOutput(strMoxaIP, 502, 4, true);
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 5, true);            
+            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 5, true);            
 
             return intResult;
         }
@@ -78,7 +78,7 @@ namespace proDispensing
 
             Moxa objMoxa = new Moxa();
             intResult = objMoxa.WriteOutput(strMoxaIP, 502, 6, true);
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 7, true);            
+            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 7, true);            
 
             return intResult;
         }
@@ -89,7 +89,7 @@ namespace proDispensing
 
             Moxa objMoxa = new Moxa();
             intResult = objMoxa.WriteOutput(strMoxaIP, 502, 4, false);
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 5, false);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 5, false);
 
             return intResult;
         }
@@ -100,7 +100,7 @@ namespace proDispensing
 
             Moxa objMoxa = new Moxa();
             intResult = objMoxa.WriteOutput(strMoxaIP, 502, 6, false);
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 7, false);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 7, false);
 
             return intResult;
         }

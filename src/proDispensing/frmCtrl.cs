@@ -48,7 +48,7 @@ namespace proDispensing {
 
             sql = "select * from tbl_recipe where selected = 1";
             tbl = obj.GetRecords(sql);
-            txtValue.Text = tbl.Rows[0]["model_number"].ToString();
+            if (tbl.Rows.Count > 0) txtValue.Text = tbl.Rows[0]["model_number"].ToString();
 
 		}
 
@@ -62,8 +62,12 @@ namespace proDispensing {
 
         private void btnStart_Click (object sender, EventArgs e) {
             CtrlClass obj1 = new CtrlClass();
+            if ((LockUpperDoor() & LockLowerDoor()) == 0) { //--the robot starts only behind locked doors
+                MessageBox.Show("Doors Could Not Be Locked.");
+                return;
+            }
             obj1.WriteOutput(strRobotIP, 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
-            if (lvRecipe.SelectedItems[0].Text == "1") {
+            if (lvRecipe.SelectedItems.Count > 0 && lvRecipe.SelectedItems[0].Text == "1") {
 
                 frmModelAB newForm = new frmModelAB();
                 bool hasForms = CheckForDuplicateForm(newForm);
@@ -76,7 +80,7 @@ namespace proDispensing {
                     newForm.Show();
                 } 
 
-            } else if (lvRecipe.SelectedItems[0].Text == "2") {
+            } else if (lvRecipe.SelectedItems.Count > 0 && lvRecipe.SelectedItems[0].Text == "2") {
                 frmModelAB newForm = new frmModelAB();
                 bool hasForms = CheckForDuplicateForm(newForm);
 
@@ -89,8 +93,6 @@ namespace proDispensing {
                 }
 
             }
-            LockUpperDoor();
-            LockLowerDoor();
         }
 
         private void RefreshRecepiList() {
@@ -118,7 +120,7 @@ namespace proDispensing {
             int iErr = 0;
             Moxa objA = new Moxa();
             iErr = objA.WriteOutput(strMoxaIP, 502, 4, true);
-            iErr = objA.WriteOutput(strMoxaIP, 502, 5, true);
+            iErr &= objA.WriteOutput(strMoxaIP, 502, 5, true);
 
             return iErr;
         }
@@ -127,7 +129,7 @@ namespace proDispensing {
             int iErr = 0;
             Moxa obj = new Moxa();
             iErr = obj.WriteOutput(strMoxaIP, 502, 6, true);
-            iErr = obj.WriteOutput(strMoxaIP, 502, 7, true);
+            iErr &= obj.WriteOutput(strMoxaIP, 502, 7, true);
 
             return iErr;
         }
@@ -136,7 +138,7 @@ namespace proDispensing {
             int iErr = 0;
             Moxa obj2 = new Moxa();
             iErr = obj2.WriteOutput(strMoxaIP, 502, 4, false);
-            iErr = obj2.WriteOutput(strMoxaIP, 502, 5, false);
+            iErr &= obj2.WriteOutput(strMoxaIP, 502, 5, false);
 
             return iErr;
         }
@@ -146,7 +148,7 @@ namespace proDispensing {
 
             Moxa obj = new Moxa();
             iErr = obj.WriteOutput(strMoxaIP, 502, 6, false);
-            iErr = obj.WriteOutput(strMoxaIP, 502, 7, false);
+            iErr &= obj.WriteOutput(strMoxaIP, 502, 7, false);
             return iErr;
         }
 

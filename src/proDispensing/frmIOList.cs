@@ -71,14 +71,14 @@ namespace proDispensing
                 item1.SubItems.Add("false");
             }
 
-            item1 = lvIO.Items.Add("Loading tray 1_Cylinder1_ Close");
+            item1 = lvIO.Items.Add("Loading tray 2_Cylinder1_ Close");
             if (obj.boolInputValue[6]) {
                 item1.SubItems.Add("True");
             } else {
                 item1.SubItems.Add("false");
             }
 
-            item1 = lvIO.Items.Add("Loading tray 1_Cylinder1_ Open");
+            item1 = lvIO.Items.Add("Loading tray 2_Cylinder1_ Open");
             if (obj.boolInputValue[7]) {
                 item1.SubItems.Add("True");
             } else {

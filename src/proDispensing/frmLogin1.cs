@@ -45,7 +45,7 @@ namespace proDispensing {
 
                 sql = "select * from tbl_recipe where selected = 1";
                 tbl = obj.GetRecords(sql);
-                if (tbl.Rows[0]["model_number"].ToString() == "1") {
+                if (tbl.Rows.Count > 0 && tbl.Rows[0]["model_number"].ToString() == "1") {
 
                     frmModelAB newForm = new frmModelAB();
                     bool hasForms = CheckForDuplicateForm(newForm);
@@ -58,7 +58,7 @@ namespace proDispensing {
                         newForm.Show();
                     } 
 
-                } else if (tbl.Rows[0]["model_number"].ToString() == "2") {
+                } else if (tbl.Rows.Count > 0 && tbl.Rows[0]["model_number"].ToString() == "2") {
 
                     frmModelAB newForm = new frmModelAB();
                     bool hasForms = CheckForDuplicateForm(newForm);
@@ -72,6 +72,9 @@ namespace proDispensing {
 
                     }
                 }
+            } else {
+                MessageBox.Show("Invalid Access! Please Try Again..");
+                return;
             }
             this.Close();
 

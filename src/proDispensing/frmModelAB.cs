@@ -64,14 +64,17 @@ namespace proDispensing
         }
         private void Start()
         {
+            if ((LockUpperDoor() & LockLowerDoor()) == 0) //--the robot starts only behind locked doors
+            {
+                MessageBox.Show("Doors Could Not Be Locked.");
+                return;
+            }
             CtrlClass ctrlobj = new CtrlClass();
             ctrlobj.WriteOutput(strRobotIP, 502, 128, 3); //--Stamping Mode
             Thread.Sleep(1500);
             ctrlobj.WriteOutput(strRobotIP, 502, 129, 1); //--Write Start Run
             Thread.Sleep(200);
             ctrlobj.WriteOutput(strRobotIP, 502, 134, Variables.intRunQty); //--write run qty
-            LockUpperDoor();
-            LockLowerDoor();
         }
 
         private void Stop()
@@ -96,7 +99,7 @@ namespace proDispensing
 
             Moxa moxaObj = new Moxa();
             returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 4, true); //--Machine A door
-            returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 5, true); //--Machine B door
+            returnvalue &= moxaObj.WriteOutput(strMoxaIP, 502, 5, true); //--Machine B door
 
             return returnvalue;
         }
@@ -107,7 +110,7 @@ namespace proDispensing
 
             Moxa moxaObj = new Moxa();
             returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 6, true); //--Loading door A
-            returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 7, true); //--Loading door B
+            returnvalue &= moxaObj.WriteOutput(strMoxaIP, 502, 7, true); //--Loading door B
 
             return returnvalue;
         }

@@ -100,9 +100,16 @@ namespace proDispensing
                 return;
             }
 
+            Int16 intQty, intTargetCycleTime;
+            if (!Int16.TryParse(txtQty.Text, out intQty) || !Int16.TryParse(txtTargetCycleTime.Text, out intTargetCycleTime))
+            {
+                MessageBox.Show("Please Enter A Valid Qty And Target Cycle Time.");
+                return;
+            }
+
             sql = "update tbl_recipe set qty = @qty, target_cycle_time = @target_cycle_time, on_reject_hold = @on_reject_hold where id = @id";
-            obj.RunInsertDeleteUpdateQry(sql, new MySqlParameter("@qty", Int16.Parse(txtQty.Text)),
-                new MySqlParameter("@target_cycle_time", Int16.Parse(txtTargetCycleTime.Text)),
+            obj.RunInsertDeleteUpdateQry(sql, new MySqlParameter("@qty", intQty),
+                new MySqlParameter("@target_cycle_time", intTargetCycleTime),
                 new MySqlParameter("@on_reject_hold", chkOnRejectHold.Checked ? 1 : 0),
                 new MySqlParameter("@id", txtRecipeId.Text));
 

@@ -59,12 +59,12 @@ namespace proDispensing.Tests
             Assert.Contains("#5", Get<Label>(cAlarm, "lblAlarm").Text);
             Assert.Contains("Cylinder 2, tray 1 not off (Loading tray)", Get<Label>(cAlarm, "lblAlarm").Text);
 
-            MoxaDevice.boolInputs[0] = true;
+            MoxaDevice.boolInputs[0] = MoxaDevice.boolInputs[1] = true; //--with the popup open, each input still switches its alarm
             Call(cMain, "timerMoxa_Tick");
-            Assert.Equal("1", Value("select activated from tbl_alarm where alarm_code = '26'"));
-            MoxaDevice.boolInputs[0] = false;
+            Assert.Equal("1 1", Value("select group_concat(activated order by id separator ' ') from tbl_alarm where alarm_code in ('26', '27')"));
+            MoxaDevice.boolInputs[0] = MoxaDevice.boolInputs[1] = false;
             Call(cMain, "timerMoxa_Tick");
-            Assert.Equal("0", Value("select activated from tbl_alarm where alarm_code = '26'"));
+            Assert.Equal("0 0", Value("select group_concat(activated order by id separator ' ') from tbl_alarm where alarm_code in ('26', '27')"));
         }
 
         [Fact]
@@ -136,6 +136,13 @@ namespace proDispensing.Tests
             List<string> strTexts = Answering(() => Call(cProcess, "OnKeyDown", new KeyEventArgs(Keys.S)));
             Assert.Equal(new[] { "Machine Held For Inspection" }, strTexts);
             Assert.Equal(0, RobotDevice.intRegisters[129]);
+
+            Sql("update tbl_recipe set on_reject_hold = 0");
+            Sql("update tbl_setting set io_module_ip = '127.0.0.29'"); //--no IO module: the doors do not lock, the robot does not start
+            Call(cMain, "modelAToolStripMenuItem_Click");
+            cProcess = Child<frmModelAB>(cMain);
+            Assert.Equal(new[] { "Doors Could Not Be Locked." }, Answering(() => Call(cProcess, "btnStart_Click")));
+            Assert.Equal(0, RobotDevice.intRegisters[128]);
         }
 
         [Fact]

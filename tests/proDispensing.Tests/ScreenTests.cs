@@ -42,6 +42,15 @@ namespace proDispensing.Tests
             Assert.Equal(new[] { 0, 0 }, new[] { RobotDevice.intRegisters[128], RobotDevice.intRegisters[129] });
             Assert.False(MoxaDevice.boolCoils[4] || MoxaDevice.boolCoils[6]);
             Assert.True(MoxaDevice.boolCoils[17]);
+
+            Call(cCtrl, "btnStart_Click"); //--the process screen is open already: the doors still lock
+            Assert.True(MoxaDevice.boolCoils[4] && MoxaDevice.boolCoils[6]);
+            Select(Get<ListView>(cCtrl, "lvRecipe"), ""); //--no recipe chosen: the value is sent behind locked doors
+            RobotDevice.intRegisters[128] = 0;
+            MoxaDevice.boolCoils[4] = MoxaDevice.boolCoils[6] = false;
+            Call(cCtrl, "btnStart_Click");
+            Assert.Equal(2, RobotDevice.intRegisters[128]);
+            Assert.True(MoxaDevice.boolCoils[4] && MoxaDevice.boolCoils[6]);
         }
 
         [Fact]
@@ -77,6 +86,7 @@ namespace proDispensing.Tests
             WagoDevice.boolCoils[3] = false;
             ListView lvIO = Get<ListView>(cIO, "lvIO");
             Assert.Equal(17, lvIO.Items.Count);
+            Assert.Equal("Loading tray 2_Cylinder1_ Close", lvIO.Items[6].Text);
             Assert.Equal("True", lvIO.Items[3].SubItems[1].Text);
             Assert.Equal("false", lvIO.Items[2].SubItems[1].Text);
             Assert.Equal(0, Connections("127.0.0.23"));
@@ -100,8 +110,10 @@ namespace proDispensing.Tests
             Select(Get<ListView>(cSetting, "lvRecipe"), "2");
             Call(cSetting, "lvRecipe_Click");
             Get<TextBox>(cSetting, "txtQty").Text = "55";
-            Get<TextBox>(cSetting, "txtTargetCycleTime").Text = "12";
+            Get<TextBox>(cSetting, "txtTargetCycleTime").Text = "";
             Get<CheckBox>(cSetting, "chkOnRejectHold").Checked = true;
+            Assert.Equal(new[] { "Please Enter A Valid Qty And Target Cycle Time." }, Answering(() => Call(cSetting, "btnSave_Click")));
+            Get<TextBox>(cSetting, "txtTargetCycleTime").Text = "12";
             Answering(() => Call(cSetting, "btnSave_Click"));
             Answering(() => Call(cSetting, "btnSelect_Click"));
             Assert.Equal("55 12 1 1", Value("select concat_ws(' ', qty, target_cycle_time, on_reject_hold, selected) from tbl_recipe where id = 2"));
@@ -144,11 +156,19 @@ namespace proDispensing.Tests
             string strId = Value("select id from tbl_users where rfid = '5555555555'");
             Call(cMain, "accessLevelToolStripMenuItem_Click");
             frmAccessLevel cAccess = Child<frmAccessLevel>(cMain);
+            Assert.Equal(new[] { "Please Select A User Or Role." }, Answering(() => Call(cAccess, "btnConfirm_Click")));
+            Assert.Equal(new[] { "Please Select A User." }, Answering(() => Call(cAccess, "btnSetByRole_Click")));
+            Assert.Equal(3, Count("tbl_access_level where user_id = ''"));
             Select(Get<ListView>(cAccess, "lvOperators"), strId);
             Call(cAccess, "lvOperators_Click");
             Assert.True(Get<CheckBox>(cAccess, "chkMachineStatusControl").Checked == false);
             Get<CheckBox>(cAccess, "chkAlarmCodeSetting").Checked = true;
             Assert.Equal(new[] { "Accessibility Setting Saved" }, Answering(() => Call(cAccess, "btnConfirm_Click")));
+            Select(Get<ListView>(cAccess, "lvOperators"), "1"); //--no row of its own: nothing stays ticked
+            Call(cAccess, "lvOperators_Click");
+            Assert.False(Get<CheckBox>(cAccess, "chkAlarmCodeSetting").Checked);
+            Select(Get<ListView>(cAccess, "lvOperators"), strId);
+            Call(cAccess, "lvOperators_Click");
 
             cMain = Main();
             Login(cMain, "5555555555");
