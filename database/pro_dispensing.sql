@@ -42,6 +42,7 @@ CREATE TABLE tbl_recipe (
   id INT AUTO_INCREMENT PRIMARY KEY,
   model_number INT NOT NULL,
   name VARCHAR(100) NOT NULL DEFAULT '',
+  customer VARCHAR(100) NOT NULL DEFAULT '',
   qty INT NOT NULL DEFAULT 0,
   target_cycle_time INT NOT NULL DEFAULT 0,
   on_reject_hold TINYINT NOT NULL DEFAULT 0,

@@ -438,7 +438,7 @@ namespace proDispensing
             strSQLString = "SELECT HOUR(NOW()) as timenow";
             MyDataTable = DBC.GetRecords(strSQLString);
 
-            if (short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) > 7 && short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) < 19)
+            if (short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) >= 7 && short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) < 19)
             {
                 strSQLString = "SELECT * FROM tbl_transactions WHERE model_id = '" + EscapeSql(strModelId) + "' ";
                 strSQLString += "AND complete = 1 ";
@@ -477,14 +477,14 @@ namespace proDispensing
             strSQLString = "SELECT HOUR(NOW()) as timenow";
             MyDataTable = DBC.GetRecords(strSQLString);
 
-            if (short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) > 7 && short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) < 19)
+            if (short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) >= 7 && short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) < 19)
             {
                 strSQLString = "SELECT sum(idle_time) as total_idle_time FROM tbl_idle_time_log WHERE  (HOUR(time) BETWEEN 7 AND 18) ";
                 strSQLString += "AND DATE = CURDATE() ";
                 MyDataTable = DBC.GetRecords(strSQLString);
                 try
                 {
-                    intReturnValue = short.Parse(MyDataTable.Rows[0]["total_idle_time"].ToString());
+                    intReturnValue = int.Parse(MyDataTable.Rows[0]["total_idle_time"].ToString());
                 }
                 catch
                 {
@@ -498,7 +498,7 @@ namespace proDispensing
                 MyDataTable = DBC.GetRecords(strSQLString);
                 try
                 {
-                    intReturnValue = short.Parse(MyDataTable.Rows[0]["total_idle_time"].ToString());
+                    intReturnValue = int.Parse(MyDataTable.Rows[0]["total_idle_time"].ToString());
                 }
                 catch
                 {
@@ -510,7 +510,7 @@ namespace proDispensing
                 MyDataTable = DBC.GetRecords(strSQLString);
                 try
                 {
-                    intReturnValue += short.Parse(MyDataTable.Rows[0]["total_idle_time"].ToString());
+                    intReturnValue += int.Parse(MyDataTable.Rows[0]["total_idle_time"].ToString());
                 }
                 catch
                 {
@@ -541,7 +541,8 @@ namespace proDispensing
             System.Data.DataTable MyDataTable = new System.Data.DataTable();
             DBClass DBC = new DBClass();
             MyDataTable = DBC.GetRecords(strQuery);
-            return short.Parse(MyDataTable.Rows[0]["target_cycle_time"].ToString());
+            TimeSpan tsSpan = (TimeSpan)MyDataTable.Rows[MyDataTable.Rows.Count - 1]["time"] - (TimeSpan)MyDataTable.Rows[0]["time"];
+            return MyDataTable.Rows.Count > 1 ? (int)tsSpan.TotalSeconds / (MyDataTable.Rows.Count - 1) : 0; //--seconds between the first and the last unit, per cycle
 
         }
 
@@ -555,10 +556,11 @@ namespace proDispensing
             strSQLString = "SELECT HOUR(NOW()) as timenow";
             MyDataTable = DBC.GetRecords(strSQLString);
 
-            if (short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) > 7 && short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) < 19)
+            if (short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) >= 7 && short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) < 19)
             {
                 strSQLString = "select * from tbl_transactions WHERE  (HOUR(time) BETWEEN 7 AND 18) AND date = CURDATE() order by date, time";
                 MyDataTable = DBC.GetRecords(strSQLString);
+                if (MyDataTable.Rows.Count == 0) return intReturnValue;
                 string strStartDate;
                 string strEndDate;
                 string strStartTime;
@@ -569,8 +571,8 @@ namespace proDispensing
                 string strModelNo;
                 string strCustomer;
 
-                strStartDate = MyDataTable.Rows[0]["date"].ToString();
-                strEndDate = MyDataTable.Rows[MyDataTable.Rows.Count - 1]["date"].ToString();
+                strStartDate = ((DateTime)MyDataTable.Rows[0]["date"]).ToString("yyyy-MM-dd");
+                strEndDate = ((DateTime)MyDataTable.Rows[MyDataTable.Rows.Count - 1]["date"]).ToString("yyyy-MM-dd");
                 strStartTime = MyDataTable.Rows[0]["time"].ToString();
                 strEndTime = MyDataTable.Rows[MyDataTable.Rows.Count - 1]["time"].ToString();
                 intActualCT = GetActualCT(strSQLString);
@@ -581,7 +583,7 @@ namespace proDispensing
 
                 MyDataTable = DBC.GetRecords(strSQLString);
                 intTargetCT = short.Parse(MyDataTable.Rows[0]["target_cycle_time"].ToString());
-                strCustomer = MyDataTable.Rows[0]["target_cycle_time"].ToString();
+                strCustomer = MyDataTable.Rows[0]["customer"].ToString();
                 strModelNo = MyDataTable.Rows[0]["model_number"].ToString();
                 //save to traceability database
 
@@ -630,15 +632,15 @@ namespace proDispensing
             }
             else
             {
-                strSQLString = "select * from tbl_transactions WHERE (HOUR(time) between 0 and 6) AND DATE = CURDATE() order by date, time";
+                strSQLString = "select * from tbl_transactions WHERE (HOUR(time) between 0 and 6) AND DATE = DATE(NOW() - INTERVAL 8 HOUR) + INTERVAL 1 DAY order by date, time";
                 MyDataTable = DBC.GetRecords(strSQLString);
-               intReturnValue = short.Parse(MyDataTable.Rows[0]["total_idle_time"].ToString());
+               intReturnValue = MyDataTable.Rows.Count;
 
 
 
-                strSQLString = "select * from tbl_transactions WHERE (HOUR(time) between 19 and 23) AND DATE = subdate(current_date, 1) order by date, time";
+                strSQLString = "select * from tbl_transactions WHERE (HOUR(time) between 19 and 23) AND DATE = DATE(NOW() - INTERVAL 8 HOUR) order by date, time";
                 MyDataTable = DBC.GetRecords(strSQLString);
-                intReturnValue += short.Parse(MyDataTable.Rows[0]["total_idle_time"].ToString());
+                intReturnValue += MyDataTable.Rows.Count;
             }
 
             return intReturnValue;
@@ -654,7 +656,7 @@ namespace proDispensing
             strSQLString = "SELECT HOUR(NOW()) as timenow";
             MyDataTable = DBC.GetRecords(strSQLString);
 
-            if (short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) > 7 && short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) < 19)
+            if (short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) >= 7 && short.Parse(MyDataTable.Rows[0]["timenow"].ToString()) < 19)
             {
                 strSQLString = "SELECT * FROM tbl_transactions WHERE model_id = '" + EscapeSql(strModelId) + "' ";
                 strSQLString += "AND reject = 1 ";

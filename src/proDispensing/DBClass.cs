@@ -14,45 +14,39 @@ namespace proDispensing
 
         public void RunInsertDeleteUpdateQry(string sql)
         {
-            try
-            {
-                cn.Open();
-            }
-            catch { }
+            cn.Open();
 
             cmd.Connection = cn;
             cmd.CommandText = sql;
-            cmd.ExecuteNonQuery();
-
             try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
             {
                 cn.Close();
             }
-            catch { }
 
             String strTime = DateTime.Now.ToString("T");
         }
 
         public void RunInsertDeleteUpdateQry(string sql, params MySqlParameter[] parameters)
         {
-            try
-            {
-                cn.Open();
-            }
-            catch { }
+            cn.Open();
 
             cmd.Connection = cn;
             cmd.CommandText = sql;
             cmd.Parameters.Clear();
             if (parameters != null) cmd.Parameters.AddRange(parameters);
-            cmd.ExecuteNonQuery();
-            cmd.Parameters.Clear();
-
             try
             {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                cmd.Parameters.Clear();
                 cn.Close();
             }
-            catch { }
         }
 
         public DataTable GetRecords(string sql)

@@ -325,7 +325,7 @@ namespace proDispensing
                     sb.Append("Sensor 2, tray 1 not on (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError2 = false;
+                    i.boolError12 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -583,7 +583,7 @@ namespace proDispensing
                 if (Variables.strReceivedString != "")
                 {
                     UpdateLogs();
-                    if (Variables.strReceivedString.Substring(0, 2) != "S,")
+                    if (!Variables.strReceivedString.StartsWith("S,"))
                         Variables.strReceivedString = "";
                 }
             }

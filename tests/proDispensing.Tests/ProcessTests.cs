@@ -169,8 +169,7 @@ namespace proDispensing.Tests
             Station(5);
             Station(5);
             Assert.Equal(intComplete + 1, Count("tbl_transactions where model_id = '1' and complete = 1"));
-            // At 07:xx the screen still counts the night that just ended (the code's shift test), so the unit shows from 08:00.
-            Assert.Equal(intCount + (DateTime.Now.Hour == 7 ? 0 : 1), cVariables.GetUnitCount("", "1"));
+            Assert.Equal(intCount + 1, cVariables.GetUnitCount("", "1"));
             Assert.Equal(cVariables.GetUnitCount("", "1").ToString(), Get<Label>(cProcess, "lblUnitCount").Text);
 
             Station(4);
