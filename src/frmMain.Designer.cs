@@ -18,28 +18,28 @@ namespace proDispensing
             this.components = new System.ComponentModel.Container();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblCurrentUser = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.commandMappingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.doorStatusToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.iOStatusToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.batchSettingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.mainConfigToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.runModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.modelRecipeSettingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.maintConfigToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.manualModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.operatorMgtToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.operatorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shiftSettingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.processToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.modelAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.modelBToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.dataLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.uPHToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.maintenanceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.alarmCodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.productTracibilityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.maintenanceTraicibilityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.maintenanceTracibilityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.downtimeTracibilityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.commLogsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shutDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.logoutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.accessLevelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -63,7 +63,7 @@ namespace proDispensing
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel1,
-            this.toolStripStatusLabel2});
+            this.lblCurrentUser});
             this.statusStrip1.Location = new System.Drawing.Point(0, 472);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(1300, 22);
@@ -76,26 +76,26 @@ namespace proDispensing
             this.toolStripStatusLabel1.Size = new System.Drawing.Size(72, 17);
             this.toolStripStatusLabel1.Text = "Loged In As:";
             // 
-            // toolStripStatusLabel2
+            // lblCurrentUser
             // 
-            this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
-            this.toolStripStatusLabel2.Size = new System.Drawing.Size(60, 17);
-            this.toolStripStatusLabel2.Text = "Developer";
+            this.lblCurrentUser.Name = "lblCurrentUser";
+            this.lblCurrentUser.Size = new System.Drawing.Size(60, 17);
+            this.lblCurrentUser.Text = "Developer";
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.commandMappingToolStripMenuItem,
-            this.batchSettingToolStripMenuItem,
-            this.mainConfigToolStripMenuItem,
-            this.runModeToolStripMenuItem,
+            this.statusToolStripMenuItem,
+            this.modelRecipeSettingToolStripMenuItem,
+            this.maintConfigToolStripMenuItem,
+            this.manualModeToolStripMenuItem,
             this.operatorMgtToolStripMenuItem,
-            this.toolStripMenuItem4,
-            this.toolStripMenuItem5,
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2,
-            this.dataLogToolStripMenuItem,
-            this.toolStripMenuItem3,
+            this.processToolStripMenuItem,
+            this.uPHToolStripMenuItem,
+            this.maintenanceToolStripMenuItem,
+            this.alarmCodeToolStripMenuItem,
+            this.reportsToolStripMenuItem,
+            this.commLogsToolStripMenuItem,
             this.shutDownToolStripMenuItem,
             this.logoutToolStripMenuItem,
             this.accessLevelToolStripMenuItem});
@@ -105,15 +105,15 @@ namespace proDispensing
             this.menuStrip1.TabIndex = 2;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // commandMappingToolStripMenuItem
+            // statusToolStripMenuItem
             // 
-            this.commandMappingToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.statusToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.doorStatusToolStripMenuItem,
             this.iOStatusToolStripMenuItem});
-            this.commandMappingToolStripMenuItem.Name = "commandMappingToolStripMenuItem";
-            this.commandMappingToolStripMenuItem.Size = new System.Drawing.Size(51, 20);
-            this.commandMappingToolStripMenuItem.Text = "Status";
-            this.commandMappingToolStripMenuItem.Click += new System.EventHandler(this.commandMappingToolStripMenuItem_Click);
+            this.statusToolStripMenuItem.Name = "statusToolStripMenuItem";
+            this.statusToolStripMenuItem.Size = new System.Drawing.Size(51, 20);
+            this.statusToolStripMenuItem.Text = "Status";
+            this.statusToolStripMenuItem.Click += new System.EventHandler(this.statusToolStripMenuItem_Click);
             // 
             // doorStatusToolStripMenuItem
             // 
@@ -129,26 +129,26 @@ namespace proDispensing
             this.iOStatusToolStripMenuItem.Text = "IO Status";
             this.iOStatusToolStripMenuItem.Click += new System.EventHandler(this.iOStatusToolStripMenuItem_Click);
             // 
-            // batchSettingToolStripMenuItem
+            // modelRecipeSettingToolStripMenuItem
             // 
-            this.batchSettingToolStripMenuItem.Name = "batchSettingToolStripMenuItem";
-            this.batchSettingToolStripMenuItem.Size = new System.Drawing.Size(139, 20);
-            this.batchSettingToolStripMenuItem.Text = "Model - Recipe Setting";
-            this.batchSettingToolStripMenuItem.Click += new System.EventHandler(this.batchSettingToolStripMenuItem_Click);
+            this.modelRecipeSettingToolStripMenuItem.Name = "modelRecipeSettingToolStripMenuItem";
+            this.modelRecipeSettingToolStripMenuItem.Size = new System.Drawing.Size(139, 20);
+            this.modelRecipeSettingToolStripMenuItem.Text = "Model - Recipe Setting";
+            this.modelRecipeSettingToolStripMenuItem.Click += new System.EventHandler(this.modelRecipeSettingToolStripMenuItem_Click);
             // 
-            // mainConfigToolStripMenuItem
+            // maintConfigToolStripMenuItem
             // 
-            this.mainConfigToolStripMenuItem.Name = "mainConfigToolStripMenuItem";
-            this.mainConfigToolStripMenuItem.Size = new System.Drawing.Size(89, 20);
-            this.mainConfigToolStripMenuItem.Text = "Maint Config";
-            this.mainConfigToolStripMenuItem.Click += new System.EventHandler(this.mainConfigToolStripMenuItem_Click);
+            this.maintConfigToolStripMenuItem.Name = "maintConfigToolStripMenuItem";
+            this.maintConfigToolStripMenuItem.Size = new System.Drawing.Size(89, 20);
+            this.maintConfigToolStripMenuItem.Text = "Maint Config";
+            this.maintConfigToolStripMenuItem.Click += new System.EventHandler(this.maintConfigToolStripMenuItem_Click);
             // 
-            // runModeToolStripMenuItem
+            // manualModeToolStripMenuItem
             // 
-            this.runModeToolStripMenuItem.Name = "runModeToolStripMenuItem";
-            this.runModeToolStripMenuItem.Size = new System.Drawing.Size(93, 20);
-            this.runModeToolStripMenuItem.Text = "Manual Mode";
-            this.runModeToolStripMenuItem.Click += new System.EventHandler(this.runModeToolStripMenuItem_Click);
+            this.manualModeToolStripMenuItem.Name = "manualModeToolStripMenuItem";
+            this.manualModeToolStripMenuItem.Size = new System.Drawing.Size(93, 20);
+            this.manualModeToolStripMenuItem.Text = "Manual Mode";
+            this.manualModeToolStripMenuItem.Click += new System.EventHandler(this.manualModeToolStripMenuItem_Click);
             // 
             // operatorMgtToolStripMenuItem
             // 
@@ -175,15 +175,15 @@ namespace proDispensing
             this.shiftSettingToolStripMenuItem.Visible = false;
             this.shiftSettingToolStripMenuItem.Click += new System.EventHandler(this.shiftSettingToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // processToolStripMenuItem
             // 
-            this.toolStripMenuItem4.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.processToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.modelAToolStripMenuItem,
             this.modelBToolStripMenuItem});
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(59, 20);
-            this.toolStripMenuItem4.Text = "Process";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.processToolStripMenuItem.Name = "processToolStripMenuItem";
+            this.processToolStripMenuItem.Size = new System.Drawing.Size(59, 20);
+            this.processToolStripMenuItem.Text = "Process";
+            this.processToolStripMenuItem.Click += new System.EventHandler(this.processToolStripMenuItem_Click);
             // 
             // modelAToolStripMenuItem
             // 
@@ -199,36 +199,36 @@ namespace proDispensing
             this.modelBToolStripMenuItem.Text = "Model B";
             this.modelBToolStripMenuItem.Click += new System.EventHandler(this.modelBToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem5
+            // uPHToolStripMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(43, 20);
-            this.toolStripMenuItem5.Text = "UPH";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.uPHToolStripMenuItem.Name = "uPHToolStripMenuItem";
+            this.uPHToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
+            this.uPHToolStripMenuItem.Text = "UPH";
+            this.uPHToolStripMenuItem.Click += new System.EventHandler(this.uPHToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // maintenanceToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(88, 20);
-            this.toolStripMenuItem1.Text = "Maintenance";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.maintenanceToolStripMenuItem.Name = "maintenanceToolStripMenuItem";
+            this.maintenanceToolStripMenuItem.Size = new System.Drawing.Size(88, 20);
+            this.maintenanceToolStripMenuItem.Text = "Maintenance";
+            this.maintenanceToolStripMenuItem.Click += new System.EventHandler(this.maintenanceToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // alarmCodeToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(82, 20);
-            this.toolStripMenuItem2.Text = "Alarm Code";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.alarmCodeToolStripMenuItem.Name = "alarmCodeToolStripMenuItem";
+            this.alarmCodeToolStripMenuItem.Size = new System.Drawing.Size(82, 20);
+            this.alarmCodeToolStripMenuItem.Text = "Alarm Code";
+            this.alarmCodeToolStripMenuItem.Click += new System.EventHandler(this.alarmCodeToolStripMenuItem_Click);
             // 
-            // dataLogToolStripMenuItem
+            // reportsToolStripMenuItem
             // 
-            this.dataLogToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.reportsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.productTracibilityToolStripMenuItem,
-            this.maintenanceTraicibilityToolStripMenuItem,
+            this.maintenanceTracibilityToolStripMenuItem,
             this.downtimeTracibilityToolStripMenuItem});
-            this.dataLogToolStripMenuItem.Name = "dataLogToolStripMenuItem";
-            this.dataLogToolStripMenuItem.Size = new System.Drawing.Size(59, 20);
-            this.dataLogToolStripMenuItem.Text = "Reports";
+            this.reportsToolStripMenuItem.Name = "reportsToolStripMenuItem";
+            this.reportsToolStripMenuItem.Size = new System.Drawing.Size(59, 20);
+            this.reportsToolStripMenuItem.Text = "Reports";
             // 
             // productTracibilityToolStripMenuItem
             // 
@@ -237,12 +237,12 @@ namespace proDispensing
             this.productTracibilityToolStripMenuItem.Text = "Product Tracibility";
             this.productTracibilityToolStripMenuItem.Click += new System.EventHandler(this.productTracibilityToolStripMenuItem_Click);
             // 
-            // maintenanceTraicibilityToolStripMenuItem
+            // maintenanceTracibilityToolStripMenuItem
             // 
-            this.maintenanceTraicibilityToolStripMenuItem.Name = "maintenanceTraicibilityToolStripMenuItem";
-            this.maintenanceTraicibilityToolStripMenuItem.Size = new System.Drawing.Size(201, 22);
-            this.maintenanceTraicibilityToolStripMenuItem.Text = "Maintenance Traicibility";
-            this.maintenanceTraicibilityToolStripMenuItem.Click += new System.EventHandler(this.maintenanceTraicibilityToolStripMenuItem_Click);
+            this.maintenanceTracibilityToolStripMenuItem.Name = "maintenanceTracibilityToolStripMenuItem";
+            this.maintenanceTracibilityToolStripMenuItem.Size = new System.Drawing.Size(201, 22);
+            this.maintenanceTracibilityToolStripMenuItem.Text = "Maintenance Traicibility";
+            this.maintenanceTracibilityToolStripMenuItem.Click += new System.EventHandler(this.maintenanceTracibilityToolStripMenuItem_Click);
             // 
             // downtimeTracibilityToolStripMenuItem
             // 
@@ -251,12 +251,12 @@ namespace proDispensing
             this.downtimeTracibilityToolStripMenuItem.Text = "Downtime Tracibility";
             this.downtimeTracibilityToolStripMenuItem.Click += new System.EventHandler(this.downtimeTracibilityToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // commLogsToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(84, 20);
-            this.toolStripMenuItem3.Text = "Comm Logs";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.commLogsToolStripMenuItem.Name = "commLogsToolStripMenuItem";
+            this.commLogsToolStripMenuItem.Size = new System.Drawing.Size(84, 20);
+            this.commLogsToolStripMenuItem.Text = "Comm Logs";
+            this.commLogsToolStripMenuItem.Click += new System.EventHandler(this.commLogsToolStripMenuItem_Click);
             // 
             // shutDownToolStripMenuItem
             // 
@@ -400,25 +400,25 @@ namespace proDispensing
 
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
+        private System.Windows.Forms.ToolStripStatusLabel lblCurrentUser;
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem commandMappingToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem batchSettingToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem mainConfigToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem runModeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem statusToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem modelRecipeSettingToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem maintConfigToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem manualModeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem operatorMgtToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem dataLogToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shutDownToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem maintenanceToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem logoutToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem alarmCodeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem commLogsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem processToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem uPHToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem operatorToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shiftSettingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem productTracibilityToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem maintenanceTraicibilityToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem maintenanceTracibilityToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem downtimeTracibilityToolStripMenuItem;
         private System.Windows.Forms.Timer timerCommand;
         private System.Windows.Forms.Timer timerMoxa;

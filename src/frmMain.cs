@@ -74,7 +74,7 @@ namespace proDispensing
             return boolResult;
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void maintenanceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmCtrl cMapping = new frmCtrl();
             bool boolResultMapping = CheckForDuplicateForm(cMapping);
@@ -87,11 +87,11 @@ namespace proDispensing
             }
         }
 
-        private void commandMappingToolStripMenuItem_Click(object sender, EventArgs e)
+        private void statusToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 
-        private void mainConfigToolStripMenuItem_Click(object sender, EventArgs e)
+        private void maintConfigToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
 
@@ -106,7 +106,7 @@ namespace proDispensing
             }
         }
 
-        private void runModeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void manualModeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
 
@@ -121,7 +121,7 @@ namespace proDispensing
             }
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void alarmCodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
 
@@ -136,7 +136,7 @@ namespace proDispensing
             }
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void commLogsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmCommLogs cComm = new frmCommLogs();//call communication status and tracebility
 
@@ -150,12 +150,12 @@ namespace proDispensing
             }
         }
 
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void processToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
         }
 
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void uPHToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmModelAB cUPH = new frmModelAB();
 
@@ -169,7 +169,7 @@ namespace proDispensing
             }
         }
 
-        private void batchSettingToolStripMenuItem_Click(object sender, EventArgs e)
+        private void modelRecipeSettingToolStripMenuItem_Click(object sender, EventArgs e)
         {
             sql = "select * from tbl_alarm where activated = '1'";
             tbl = obj.GetRecords(sql);
@@ -363,7 +363,7 @@ namespace proDispensing
 
             Variables.strCurrentUser = "";
             Variables.strCurrentUserType = "";
-            toolStripStatusLabel2.Text = "";
+            lblCurrentUser.Text = "";
 
             CloseAllForms();
             SetMenu(false);
@@ -377,17 +377,17 @@ namespace proDispensing
 
         public void SetMenu(bool boolState)
         {
-            commandMappingToolStripMenuItem.Visible = boolState;
-            batchSettingToolStripMenuItem.Visible = boolState;
-            mainConfigToolStripMenuItem.Visible = boolState;
-            runModeToolStripMenuItem.Visible = boolState;
-            toolStripMenuItem5.Visible = boolState;
-            toolStripMenuItem1.Visible = boolState;
-            toolStripMenuItem2.Visible = boolState;
-            dataLogToolStripMenuItem.Visible = boolState;
-            toolStripMenuItem3.Visible = boolState;
+            statusToolStripMenuItem.Visible = boolState;
+            modelRecipeSettingToolStripMenuItem.Visible = boolState;
+            maintConfigToolStripMenuItem.Visible = boolState;
+            manualModeToolStripMenuItem.Visible = boolState;
+            uPHToolStripMenuItem.Visible = boolState;
+            maintenanceToolStripMenuItem.Visible = boolState;
+            alarmCodeToolStripMenuItem.Visible = boolState;
+            reportsToolStripMenuItem.Visible = boolState;
+            commLogsToolStripMenuItem.Visible = boolState;
             shutDownToolStripMenuItem.Visible = boolState;
-            toolStripMenuItem4.Visible = boolState;
+            processToolStripMenuItem.Visible = boolState;
             operatorMgtToolStripMenuItem.Visible = boolState;
             accessLevelToolStripMenuItem.Visible = boolState;
         }
@@ -412,7 +412,7 @@ namespace proDispensing
                 Variables.strCurrentUser = tblUsers.Rows[0]["name"].ToString();
                 Variables.strCurrentUserId = tblUsers.Rows[0]["id"].ToString();
                 Variables.strCurrentUserType = tblUsers.Rows[0]["role"].ToString();
-                toolStripStatusLabel2.Text = Variables.strCurrentUser;
+                lblCurrentUser.Text = Variables.strCurrentUser;
                 SetMenu(true);
                 MenuSetup(tblUsers.Rows[0]["id"].ToString(), tblUsers.Rows[0]["role"].ToString());
 
@@ -431,26 +431,26 @@ namespace proDispensing
                 if (tblUsers.Rows.Count > 0) Variables.strCurrentModelId = tblUsers.Rows[0]["id"].ToString();
                 if(tblUsers.Rows.Count > 0 && tblUsers.Rows[0]["model_number"].ToString() == "1")
                 {
-                    frmModelAB x = new frmModelAB();
-                    bool boolResult = CheckForDuplicateForm(x);
+                    frmModelAB cModelA = new frmModelAB();
+                    bool boolResult = CheckForDuplicateForm(cModelA);
                     if (boolResult) return;
 
                     if (!boolResult)
                     {
-                        x.MdiParent = this;
-                        x.Show();
+                        cModelA.MdiParent = this;
+                        cModelA.Show();
                     }
                 }
                 else if (tblUsers.Rows.Count > 0 && tblUsers.Rows[0]["model_number"].ToString() == "2")
                 {
-                    frmModelAB cSettingModel = new frmModelAB();
-                    bool boolResultSettingModel = CheckForDuplicateForm(cSettingModel);
-                    if (boolResultSettingModel) return;
+                    frmModelAB cModelB = new frmModelAB();
+                    bool boolResultModelB = CheckForDuplicateForm(cModelB);
+                    if (boolResultModelB) return;
 
-                    if (!boolResultSettingModel)
+                    if (!boolResultModelB)
                     {
-                        cSettingModel.MdiParent = this;
-                        cSettingModel.Show();
+                        cModelB.MdiParent = this;
+                        cModelB.Show();
                     }
                 }
 
@@ -483,15 +483,15 @@ namespace proDispensing
                 tblRole = cRole.GetRecords(sql);
             }
 
-            if (tblRole.Rows[0]["door_status"].ToString() == "1") commandMappingToolStripMenuItem.Visible = true; else commandMappingToolStripMenuItem.Visible = false;
-            if (tblRole.Rows[0]["model_recepi_setting"].ToString() == "1") batchSettingToolStripMenuItem.Visible = true; else batchSettingToolStripMenuItem.Visible = false;
+            if (tblRole.Rows[0]["door_status"].ToString() == "1") statusToolStripMenuItem.Visible = true; else statusToolStripMenuItem.Visible = false;
+            if (tblRole.Rows[0]["model_recepi_setting"].ToString() == "1") modelRecipeSettingToolStripMenuItem.Visible = true; else modelRecipeSettingToolStripMenuItem.Visible = false;
             if (tblRole.Rows[0]["user_operator_entry"].ToString() == "1") operatorMgtToolStripMenuItem.Visible = true; else operatorMgtToolStripMenuItem.Visible = false;
-            if (tblRole.Rows[0]["alarm_code_config"].ToString() == "1") toolStripMenuItem2.Visible = true; else toolStripMenuItem2.Visible = false;
-            if (tblRole.Rows[0]["reports"].ToString() == "1") dataLogToolStripMenuItem.Visible = true; else dataLogToolStripMenuItem.Visible = false;
+            if (tblRole.Rows[0]["alarm_code_config"].ToString() == "1") alarmCodeToolStripMenuItem.Visible = true; else alarmCodeToolStripMenuItem.Visible = false;
+            if (tblRole.Rows[0]["reports"].ToString() == "1") reportsToolStripMenuItem.Visible = true; else reportsToolStripMenuItem.Visible = false;
             if (tblRole.Rows[0]["product_traceability"].ToString() == "1") productTracibilityToolStripMenuItem.Visible = true; else productTracibilityToolStripMenuItem.Visible = false;
-            if (tblRole.Rows[0]["maintenance_traceability"].ToString() == "1") maintenanceTraicibilityToolStripMenuItem.Visible = true; else maintenanceTraicibilityToolStripMenuItem.Visible = false;
+            if (tblRole.Rows[0]["maintenance_traceability"].ToString() == "1") maintenanceTracibilityToolStripMenuItem.Visible = true; else maintenanceTracibilityToolStripMenuItem.Visible = false;
             if (tblRole.Rows[0]["downtime_traceability"].ToString() == "1") downtimeTracibilityToolStripMenuItem.Visible = true; else downtimeTracibilityToolStripMenuItem.Visible = false;
-            if (tblRole.Rows[0]["maintenance_update"].ToString() == "1") toolStripMenuItem1.Visible = true; else toolStripMenuItem1.Visible = false;
+            if (tblRole.Rows[0]["maintenance_update"].ToString() == "1") maintenanceToolStripMenuItem.Visible = true; else maintenanceToolStripMenuItem.Visible = false;
             if (tblRole.Rows[0]["access_level"].ToString() == "1") accessLevelToolStripMenuItem.Visible = true; else accessLevelToolStripMenuItem.Visible = false;
         }
 
@@ -504,14 +504,14 @@ namespace proDispensing
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
             CloseAllForms();
-            frmModelAB x = new frmModelAB();
-            bool boolResult = CheckForDuplicateForm(x);
+            frmModelAB cModelA = new frmModelAB();
+            bool boolResult = CheckForDuplicateForm(cModelA);
             if (boolResult) return;
 
             if (!boolResult)
             {
-                x.MdiParent = this;
-                x.Show();
+                cModelA.MdiParent = this;
+                cModelA.Show();
             }
         }
 
@@ -519,14 +519,14 @@ namespace proDispensing
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
             CloseAllForms();
-            frmModelAB cSettingModel = new frmModelAB();
-            bool boolResultSettingModel = CheckForDuplicateForm(cSettingModel);
-            if (boolResultSettingModel) return;
+            frmModelAB cModelB = new frmModelAB();
+            bool boolResultModelB = CheckForDuplicateForm(cModelB);
+            if (boolResultModelB) return;
 
-            if (!boolResultSettingModel)
+            if (!boolResultModelB)
             {
-                cSettingModel.MdiParent = this;
-                cSettingModel.Show();
+                cModelB.MdiParent = this;
+                cModelB.Show();
             }
         }
 
@@ -675,7 +675,7 @@ namespace proDispensing
 
         }
 
-        private void maintenanceTraicibilityToolStripMenuItem_Click(object sender, EventArgs e)
+        private void maintenanceTracibilityToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Variables.intLogoutIn = Variables.intLogoutTimeSetting;
 

@@ -22,7 +22,7 @@ namespace proDispensing.Tests
             Assert.False(Get<ToolStripMenuItem>(cMain, "accessLevelToolStripMenuItem").Available);
             Assert.Null(Child<frmModelAB>(cMain));
             Assert.NotNull(Child<frmCtrl>(cMain));
-            Assert.Equal("", Get<ToolStripStatusLabel>(cMain, "toolStripStatusLabel2").Text);
+            Assert.Equal("", Get<ToolStripStatusLabel>(cMain, "lblCurrentUser").Text);
             Assert.Equal(intIdleLogs + 1, Count("tbl_idle_time_log"));
         }
 
@@ -124,7 +124,7 @@ namespace proDispensing.Tests
             Call(cProcess, "OnKeyDown", new KeyEventArgs(Keys.S));
             Assert.Equal(new[] { 3, 1 }, new[] { RobotDevice.intRegisters[128], RobotDevice.intRegisters[129] });
 
-            Call(cMain, "batchSettingToolStripMenuItem_Click");
+            Call(cMain, "modelRecipeSettingToolStripMenuItem_Click");
             frmModelSetting cSetting = Child<frmModelSetting>(cMain);
             Select(Get<ListView>(cSetting, "lvRecipe"), "3");
             Call(cSetting, "lvRecipe_Click");

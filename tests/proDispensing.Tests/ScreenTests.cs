@@ -97,12 +97,12 @@ namespace proDispensing.Tests
         {
             frmMain cMain = Main();
             Sql("update tbl_alarm set activated = 1 where alarm_code = '1'");
-            List<string> strTexts = Answering(() => Call(cMain, "batchSettingToolStripMenuItem_Click"));
+            List<string> strTexts = Answering(() => Call(cMain, "modelRecipeSettingToolStripMenuItem_Click"));
             Assert.Equal(new[] { "Please Perform Reset Before You Change Recipe." }, strTexts);
             Assert.Null(Child<frmModelSetting>(cMain));
 
             Sql("update tbl_alarm set activated = 0");
-            Call(cMain, "batchSettingToolStripMenuItem_Click");
+            Call(cMain, "modelRecipeSettingToolStripMenuItem_Click");
             frmModelSetting cSetting = Child<frmModelSetting>(cMain);
             Assert.Equal(new[] { "Please Select A Recipe." }, Answering(() => Call(cSetting, "btnSelect_Click")));
             Assert.Equal("1", Value("select id from tbl_recipe where selected = 1"));
@@ -172,16 +172,16 @@ namespace proDispensing.Tests
 
             cMain = Main();
             Login(cMain, "5555555555");
-            Assert.True(Get<ToolStripMenuItem>(cMain, "toolStripMenuItem2").Available);
-            Assert.False(Get<ToolStripMenuItem>(cMain, "commandMappingToolStripMenuItem").Available);
+            Assert.True(Get<ToolStripMenuItem>(cMain, "alarmCodeToolStripMenuItem").Available);
+            Assert.False(Get<ToolStripMenuItem>(cMain, "statusToolStripMenuItem").Available);
             Assert.False(Get<ToolStripMenuItem>(cMain, "accessLevelToolStripMenuItem").Available);
 
             Answering(() => Call(cAccess, "btnSetByRole_Click"));
             Assert.Equal(0, Count("tbl_access_level where user_id = '" + strId + "'"));
             cMain = Main();
             Login(cMain, "5555555555");
-            Assert.False(Get<ToolStripMenuItem>(cMain, "toolStripMenuItem2").Available);
-            Assert.True(Get<ToolStripMenuItem>(cMain, "commandMappingToolStripMenuItem").Available);
+            Assert.False(Get<ToolStripMenuItem>(cMain, "alarmCodeToolStripMenuItem").Available);
+            Assert.True(Get<ToolStripMenuItem>(cMain, "statusToolStripMenuItem").Available);
         }
 
         [Fact]
@@ -189,7 +189,7 @@ namespace proDispensing.Tests
         {
             frmMain cMain = Main();
             Sql("update tbl_alarm set activated = 1, displayed = 1 where alarm_code in ('2', '27')");
-            Call(cMain, "toolStripMenuItem2_Click");
+            Call(cMain, "alarmCodeToolStripMenuItem_Click");
             frmAlarmCode cAlarmCode = Child<frmAlarmCode>(cMain);
             Select(Get<ListView>(cAlarmCode, "lvAlarm"), Value("select id from tbl_alarm where alarm_code = '2'"));
             Call(cAlarmCode, "lvAlarm_Click");

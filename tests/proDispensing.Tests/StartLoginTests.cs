@@ -40,12 +40,12 @@ namespace proDispensing.Tests
             Get<Button>(cMain, "btnLogin").PerformClick();
             Assert.NotNull(Child<frmModelAB>(cMain));
             Assert.False(Get<Panel>(cMain, "panelLoginIn").Visible);
-            Assert.Equal("Administrator", Get<ToolStripStatusLabel>(cMain, "toolStripStatusLabel2").Text);
+            Assert.Equal("Administrator", Get<ToolStripStatusLabel>(cMain, "lblCurrentUser").Text);
             Assert.Equal(int.Parse(strLogins) + 1, int.Parse(Value("select count(*) from tbl_activity_log where description = 'Login'")));
             Assert.Equal("1", Value("select logged_in from tbl_users where rfid = '0000000000'"));
             Assert.Equal("1", Variables.strCurrentModelId);
             Assert.True(Get<ToolStripMenuItem>(cMain, "accessLevelToolStripMenuItem").Available);
-            Assert.True(Get<ToolStripMenuItem>(cMain, "toolStripMenuItem4").Available);
+            Assert.True(Get<ToolStripMenuItem>(cMain, "processToolStripMenuItem").Available);
         }
     }
 }
