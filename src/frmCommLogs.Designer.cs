@@ -17,9 +17,9 @@ namespace proDispensing
         {
             this.components = new System.ComponentModel.Container();
             this.txtCommLogs = new System.Windows.Forms.TextBox();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.timerLogs = new System.Windows.Forms.Timer(this.components);
+            this.txtLocation = new System.Windows.Forms.TextBox();
+            this.btnLocation = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // txtCommLogs
@@ -30,36 +30,36 @@ namespace proDispensing
             this.txtCommLogs.Size = new System.Drawing.Size(363, 171);
             this.txtCommLogs.TabIndex = 0;
             // 
-            // timer1
+            // timerLogs
             // 
-            this.timer1.Enabled = true;
-            this.timer1.Interval = 1000;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timerLogs.Enabled = true;
+            this.timerLogs.Interval = 1000;
+            this.timerLogs.Tick += new System.EventHandler(this.timerLogs_Tick);
             // 
-            // textBox1
+            // txtLocation
             // 
-            this.textBox1.Location = new System.Drawing.Point(205, 404);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(100, 20);
-            this.textBox1.TabIndex = 1;
+            this.txtLocation.Location = new System.Drawing.Point(205, 404);
+            this.txtLocation.Name = "txtLocation";
+            this.txtLocation.Size = new System.Drawing.Size(100, 20);
+            this.txtLocation.TabIndex = 1;
             // 
-            // button1
+            // btnLocation
             // 
-            this.button1.Location = new System.Drawing.Point(70, 420);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnLocation.Location = new System.Drawing.Point(70, 420);
+            this.btnLocation.Name = "btnLocation";
+            this.btnLocation.Size = new System.Drawing.Size(75, 23);
+            this.btnLocation.TabIndex = 2;
+            this.btnLocation.Text = "button1";
+            this.btnLocation.UseVisualStyleBackColor = true;
+            this.btnLocation.Click += new System.EventHandler(this.btnLocation_Click);
             // 
             // frmCommLogs
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(360, 169);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.btnLocation);
+            this.Controls.Add(this.txtLocation);
             this.Controls.Add(this.txtCommLogs);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Location = new System.Drawing.Point(900, 523);
@@ -75,8 +75,8 @@ namespace proDispensing
         }
 
         private System.Windows.Forms.TextBox txtCommLogs;
-        private System.Windows.Forms.Timer timer1;
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Timer timerLogs;
+        private System.Windows.Forms.TextBox txtLocation;
+        private System.Windows.Forms.Button btnLocation;
     }
 }

@@ -576,7 +576,7 @@ namespace proDispensing
 
             return _bFormExists;
         }
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerLogs_Tick(object sender, EventArgs e)
         {
             try
             {
@@ -630,9 +630,9 @@ namespace proDispensing
             this.Top = 623;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnLocation_Click(object sender, EventArgs e)
         {
-            textBox1.Text = this.Left.ToString() + " " + this.Top.ToString();
+            txtLocation.Text = this.Left.ToString() + " " + this.Top.ToString();
         }
 
         private void frmCommLogs_FormClosing(object sender, FormClosingEventArgs e)

@@ -18,9 +18,9 @@ namespace proDispensing {
         private ColumnHeader columnHeader5;
         private ColumnHeader columnHeader3;
         private Button btnStop;
-        private Timer timer1;
-        private Button button1;
-        private TextBox textBox1;
+        private Timer timerRegisters;
+        private Button btnLocation;
+        private TextBox txtLocation;
         private TextBox txt131;
         private Label label3;
         private Label label4;
@@ -157,7 +157,7 @@ namespace proDispensing {
             
         }
 
-        private void timer1_Tick(object sender, EventArgs e) {
+        private void timerRegisters_Tick(object sender, EventArgs e) {
             try {
                 CtrlClass obj1 = new CtrlClass();
                 int[] intValue = obj1.intReadInput(strRobotIP, 502, 131);
@@ -217,12 +217,12 @@ namespace proDispensing {
         private void frmCtrl_Load(object sender, EventArgs e) {
             this.Left = 5;
             this.Top = 411;
-            timer1.Enabled = true; //--only a shown panel reads the robot
+            timerRegisters.Enabled = true; //--only a shown panel reads the robot
         }
 
-        private void button1_Click(object sender, EventArgs e) {
+        private void btnLocation_Click(object sender, EventArgs e) {
 
-            textBox1.Text = this.Left.ToString () + " " + this.Top.ToString ();
+            txtLocation.Text = this.Left.ToString () + " " + this.Top.ToString ();
         }
 
         protected override void Dispose(bool disposing) {
@@ -246,9 +246,9 @@ namespace proDispensing {
             this.columnHeader1 = new ColumnHeader();
             this.columnHeader2 = new ColumnHeader();
             this.btnStop = new Button();
-            this.timer1 = new Timer(this.components);
-            this.button1 = new Button();
-            this.textBox1 = new TextBox();
+            this.timerRegisters = new Timer(this.components);
+            this.btnLocation = new Button();
+            this.txtLocation = new TextBox();
             this.txt131 = new TextBox();
             this.label3 = new Label();
             this.label4 = new Label();
@@ -364,27 +364,27 @@ namespace proDispensing {
             this.btnStop.UseVisualStyleBackColor = false;
             this.btnStop.Click += new EventHandler(this.btnStop_Click);
             // 
-            // timer1
+            // timerRegisters
             // 
-            this.timer1.Interval = 1000;
-            this.timer1.Tick += new EventHandler(this.timer1_Tick);
+            this.timerRegisters.Interval = 1000;
+            this.timerRegisters.Tick += new EventHandler(this.timerRegisters_Tick);
             // 
-            // button1
+            // btnLocation
             // 
-            this.button1.Location = new Point(406, 218);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(75, 23);
-            this.button1.TabIndex = 8;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.btnLocation.Location = new Point(406, 218);
+            this.btnLocation.Name = "btnLocation";
+            this.btnLocation.Size = new Size(75, 23);
+            this.btnLocation.TabIndex = 8;
+            this.btnLocation.Text = "button1";
+            this.btnLocation.UseVisualStyleBackColor = true;
+            this.btnLocation.Click += new EventHandler(this.btnLocation_Click);
             // 
-            // textBox1
+            // txtLocation
             // 
-            this.textBox1.Location = new Point(406, 246);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new Size(100, 20);
-            this.textBox1.TabIndex = 9;
+            this.txtLocation.Location = new Point(406, 246);
+            this.txtLocation.Name = "txtLocation";
+            this.txtLocation.Size = new Size(100, 20);
+            this.txtLocation.TabIndex = 9;
             // 
             // txt131
             // 
@@ -445,8 +445,8 @@ namespace proDispensing {
             this.Controls.Add(this.label4);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.txt131);
-            this.Controls.Add(this.textBox1);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.txtLocation);
+            this.Controls.Add(this.btnLocation);
             this.Controls.Add(this.btnStop);
             this.Controls.Add(this.lvRecipe);
             this.Controls.Add(this.label2);

@@ -10,7 +10,7 @@ namespace proDispensing
         private System.Windows.Forms.ListView lvIO;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timerRefresh;
         private System.ComponentModel.IContainer components = null;
         private string strWagoIP = "";
 
@@ -150,7 +150,7 @@ namespace proDispensing
 
         }
 
-        private void timer1_Tick(object sender, EventArgs e) {
+        private void timerRefresh_Tick(object sender, EventArgs e) {
             RefreshIOList();
         }
 
@@ -169,7 +169,7 @@ namespace proDispensing
             this.lvIO = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timerRefresh = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // lvIO
@@ -196,11 +196,11 @@ namespace proDispensing
             this.columnHeader2.Text = "Status";
             this.columnHeader2.Width = 90;
             // 
-            // timer1
+            // timerRefresh
             // 
-            this.timer1.Enabled = true;
-            this.timer1.Interval = 2000;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timerRefresh.Enabled = true;
+            this.timerRefresh.Interval = 2000;
+            this.timerRefresh.Tick += new System.EventHandler(this.timerRefresh_Tick);
             // 
             // frmIOList
             // 

@@ -10,7 +10,7 @@ namespace proDispensing
         private ColumnHeader columnHeader1;
         private ColumnHeader columnHeader2;
         private Label lblMessage;
-        private Timer timer1;
+        private Timer timerRefresh;
         private System.ComponentModel.IContainer components = null;
         private string strRobotIP = "";
 
@@ -49,7 +49,7 @@ namespace proDispensing
             lvStatus.Items.Add("Robot Status").SubItems.Add(cRobot.strRobotStatus);
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerRefresh_Tick(object sender, EventArgs e)
         {
             RefreshStatus();
         }
@@ -70,7 +70,7 @@ namespace proDispensing
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.lblMessage = new System.Windows.Forms.Label();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timerRefresh = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // lvStatus
@@ -106,11 +106,11 @@ namespace proDispensing
             this.lblMessage.Size = new System.Drawing.Size(300, 22);
             this.lblMessage.TabIndex = 1;
             // 
-            // timer1
+            // timerRefresh
             // 
-            this.timer1.Enabled = true;
-            this.timer1.Interval = 1000;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timerRefresh.Enabled = true;
+            this.timerRefresh.Interval = 1000;
+            this.timerRefresh.Tick += new System.EventHandler(this.timerRefresh_Tick);
             // 
             // frmMachineStatus
             // 

@@ -54,7 +54,7 @@ namespace proDispensing
             label7 = new System.Windows.Forms.Label();
             label13 = new System.Windows.Forms.Label();
             pgLoading = new System.Windows.Forms.ProgressBar();
-            timer1 = new System.Windows.Forms.Timer(components);
+            timerProcess = new System.Windows.Forms.Timer(components);
             groupBox2.SuspendLayout();
             groupBox1.SuspendLayout();
             SuspendLayout();
@@ -418,10 +418,10 @@ namespace proDispensing
             pgLoading.TabIndex = 33;
             pgLoading.Visible = false;
             // 
-            // timer1
+            // timerProcess
             // 
-            timer1.Interval = 1000;
-            timer1.Tick += new System.EventHandler(timer1_Tick);
+            timerProcess.Interval = 1000;
+            timerProcess.Tick += new System.EventHandler(timerProcess_Tick);
             // 
             // frmModelAB
             // 
@@ -497,6 +497,6 @@ namespace proDispensing
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.ProgressBar pgLoading;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timerProcess;
     }
 }

@@ -122,7 +122,7 @@ namespace proDispensing
 
         private void frmModelAB_Load(object sender, EventArgs e)
         {
-            timer1.Enabled = true; //--only a shown screen records units; a duplicate that is not shown must not
+            timerProcess.Enabled = true; //--only a shown screen records units; a duplicate that is not shown must not
         }
 
         private void frmModelAB_KeyDown(object sender, KeyEventArgs e)
@@ -144,7 +144,7 @@ namespace proDispensing
             if (e.KeyCode == Keys.Space) e.Handled = true; //--Space must not also click the focused button
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerProcess_Tick(object sender, EventArgs e)
         {
             Variables cVariables = new Variables();
             double dblCycleTime;

@@ -35,14 +35,14 @@ namespace proDispensing.Tests
             RobotDevice.intRegisters[133] = 0;
             int intLogs = Count("tbl_comm_log where rec_data = 'S,2'");
             Call(cMain, "timerSignal_Tick");
-            Call(cComm, "timer1_Tick");
-            Call(cComm, "timer1_Tick");
+            Call(cComm, "timerLogs_Tick");
+            Call(cComm, "timerLogs_Tick");
             Assert.Equal(intLogs + 1, Count("tbl_comm_log where rec_data = 'S,2'"));
             Assert.Equal(0, Connections("127.0.0.22"));
 
             RobotDevice.intRegisters[133] = 3;
             Call(cMain, "timerSignal_Tick");
-            Call(cComm, "timer1_Tick");
+            Call(cComm, "timerLogs_Tick");
             RobotDevice.intRegisters[133] = 0;
             Assert.Equal("1", Value("select activated from tbl_alarm where alarm_code = '3'"));
             Assert.Contains(">>ERR Gripper not close", Get<TextBox>(cComm, "txtCommLogs").Text);
@@ -152,7 +152,7 @@ namespace proDispensing.Tests
             RobotDevice.intRegisters[132] = 0;
             Login(cMain, "0000000000");
             frmModelAB cProcess = Child<frmModelAB>(cMain);
-            Assert.False(Get<Timer>(new frmModelAB(), "timer1").Enabled);
+            Assert.False(Get<Timer>(new frmModelAB(), "timerProcess").Enabled);
             Variables cVariables = new Variables();
             int intCount = cVariables.GetUnitCount("", "1");
             int intComplete = Count("tbl_transactions where model_id = '1' and complete = 1");
@@ -161,7 +161,7 @@ namespace proDispensing.Tests
             {
                 RobotDevice.intRegisters[132] = intStation;
                 Call(cMain, "timerSignal_Tick");
-                Call(cProcess, "timer1_Tick");
+                Call(cProcess, "timerProcess_Tick");
             };
 
             Station(4);
@@ -175,7 +175,7 @@ namespace proDispensing.Tests
             Station(4);
             Station(6);
             Assert.Equal(intReject + 1, Count("tbl_transactions where model_id = '1' and reject = 1"));
-            Call(new frmModelAB(), "timer1_Tick"); //--a screen opened at REJECT BIN finds that unit recorded
+            Call(new frmModelAB(), "timerProcess_Tick"); //--a screen opened at REJECT BIN finds that unit recorded
             Assert.Equal(intReject + 1, Count("tbl_transactions where model_id = '1' and reject = 1"));
             Assert.Equal(cVariables.GetUnitRejected("", "1").ToString(), Get<Label>(cProcess, "lblReected").Text);
             string strCycleTime = Get<Label>(cProcess, "lblCycleTime").Text;

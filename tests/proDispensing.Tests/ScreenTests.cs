@@ -18,7 +18,7 @@ namespace proDispensing.Tests
             RobotDevice.intRegisters[131] = 7;
             RobotDevice.intRegisters[132] = 8;
             RobotDevice.intRegisters[133] = 9;
-            Call(cCtrl, "timer1_Tick");
+            Call(cCtrl, "timerRegisters_Tick");
             RobotDevice.intRegisters[132] = RobotDevice.intRegisters[133] = 0;
             Assert.Equal(new[] { "7", "8", "9" }, new[] { Get<TextBox>(cCtrl, "txt131").Text, Get<TextBox>(cCtrl, "txt132").Text, Get<TextBox>(cCtrl, "txt133").Text });
             Assert.Equal(0, Connections("127.0.0.22"));
@@ -61,7 +61,7 @@ namespace proDispensing.Tests
             RobotDevice.intRegisters[258] = 7;
             Call(cMain, "doorStatusToolStripMenuItem_Click");
             frmMachineStatus cStatus = Child<frmMachineStatus>(cMain);
-            Call(cStatus, "timer1_Tick");
+            Call(cStatus, "timerRefresh_Tick");
             ListView lvStatus = Get<ListView>(cStatus, "lvStatus");
             Assert.Equal(new[] { "True", "False", "True", "False" }, new[] { lvStatus.Items[0].SubItems[1].Text,
                 lvStatus.Items[1].SubItems[1].Text, lvStatus.Items[2].SubItems[1].Text, lvStatus.Items[3].SubItems[1].Text });
@@ -70,7 +70,7 @@ namespace proDispensing.Tests
 
             Sql("update tbl_setting set robot_ip = '127.0.0.29'");
             cStatus = new frmMachineStatus();
-            Call(cStatus, "timer1_Tick");
+            Call(cStatus, "timerRefresh_Tick");
             Assert.Equal("Robot Could Not Be Read", Get<Label>(cStatus, "lblMessage").Text);
             Assert.Empty(Get<ListView>(cStatus, "lvStatus").Items);
         }
@@ -82,7 +82,7 @@ namespace proDispensing.Tests
             WagoDevice.boolCoils[3] = true;
             Call(cMain, "iOStatusToolStripMenuItem_Click");
             frmIOList cIO = Child<frmIOList>(cMain);
-            Call(cIO, "timer1_Tick");
+            Call(cIO, "timerRefresh_Tick");
             WagoDevice.boolCoils[3] = false;
             ListView lvIO = Get<ListView>(cIO, "lvIO");
             Assert.Equal(17, lvIO.Items.Count);
