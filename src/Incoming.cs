@@ -8,7 +8,7 @@ namespace proDispensing
     {
         #region"VARIABLES"
         public string strStation;
-        private DateTime strStartTime;
+        private DateTime dtStartTime;
         #endregion
 
         public int ProcessIncoming(string strIncomingString)
@@ -42,10 +42,10 @@ namespace proDispensing
                             case "4":
                                 strStation = "LOADING";
 
-                                TimeSpan timeDiff = DateTime.Now - strStartTime;
+                                TimeSpan timeDiff = DateTime.Now - dtStartTime;
                                 double dblCycleTime = (double)timeDiff.TotalSeconds;
-                                if (strStartTime != DateTime.MinValue) strCycleTime = dblCycleTime.ToString(); //--the first LOADING only starts the clock
-                                strStartTime = DateTime.Now;
+                                if (dtStartTime != DateTime.MinValue) strCycleTime = dblCycleTime.ToString(); //--the first LOADING only starts the clock
+                                dtStartTime = DateTime.Now;
                                 break;
 
                             case "5":
@@ -74,19 +74,19 @@ namespace proDispensing
                         switch (strIncomingSpliter[1])
                         {
                             case "1":
-                                boolRobtFeedack1 = true;
+                                boolRobotFeedback1 = true;
                                 break;
 
                             case "2":
-                                boolRobtFeedack2 = true;
+                                boolRobotFeedback2 = true;
                                 break;
 
                             case "3":
-                                boolRobtFeedack3 = true;
+                                boolRobotFeedback3 = true;
                                 break;
 
                             case "4":
-                                boolRobtFeedack4 = true;
+                                boolRobotFeedback4 = true;
                                 break;
 
                             default:
@@ -225,10 +225,10 @@ namespace proDispensing
         }
 
         #region"VARIABLES"
-        public bool boolRobtFeedack1 = false;
-        public bool boolRobtFeedack2 = false;
-        public bool boolRobtFeedack3 = false;
-        public bool boolRobtFeedack4 = false;
+        public bool boolRobotFeedback1 = false;
+        public bool boolRobotFeedback2 = false;
+        public bool boolRobotFeedback3 = false;
+        public bool boolRobotFeedback4 = false;
 
         public bool boolError1 = false;
         public bool boolError2 = false;

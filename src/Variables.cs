@@ -118,7 +118,7 @@ namespace proDispensing
             }
             return intReturnValue;
         }
-        public int TurnOffYelloLight()
+        public int TurnOffYellowLight()
         {
             int intReturnValue = 0;
             try
@@ -356,7 +356,7 @@ namespace proDispensing
         {
             return 0;
         }
-        public int EndProces(int intOperatorId, int intQty, string strDate, string strTime)
+        public int EndProcess(int intOperatorId, int intQty, string strDate, string strTime)
         {
             return 0;
         }

@@ -15,7 +15,7 @@ namespace proDispensing
         private CheckBox chkAlarmCodeSetting;
         private CheckBox chkReports;
         private CheckBox chkProductTracibility;
-        private CheckBox chkMaintenanceTacebility;
+        private CheckBox chkMaintenanceTracibility;
         private CheckBox chkDowntimeTracibility;
         private CheckBox chkMaintenanceUpdate;
         private ListView lvOperators;
@@ -119,8 +119,8 @@ private void RefreshEmployeeList()
                 if (tbl.Rows[0]["product_traceability"].ToString() == "1") chkProductTracibility.Checked = true;
                 else chkProductTracibility.Checked = false;
 
-                if (tbl.Rows[0]["maintenance_traceability"].ToString() == "1") chkMaintenanceTacebility.Checked = true;
-                else chkMaintenanceTacebility.Checked = false;
+                if (tbl.Rows[0]["maintenance_traceability"].ToString() == "1") chkMaintenanceTracibility.Checked = true;
+                else chkMaintenanceTracibility.Checked = false;
 
                 if (tbl.Rows[0]["downtime_traceability"].ToString() == "1") chkDowntimeTracibility.Checked = true;
                 else chkDowntimeTracibility.Checked = false;
@@ -188,7 +188,7 @@ private void RefreshEmployeeList()
                 if (chkAlarmCodeSetting.Checked) sql += "1, "; else sql += "0, ";
                 if (chkReports.Checked) sql += "1, "; else sql += "0, ";
                 if (chkProductTracibility.Checked) sql += "1, "; else sql += "0, ";
-                if (chkMaintenanceTacebility.Checked) sql += "1, "; else sql += "0, ";
+                if (chkMaintenanceTracibility.Checked) sql += "1, "; else sql += "0, ";
                 if (chkDowntimeTracibility.Checked) sql += "1, "; else sql += "0, ";
                 if (chkMaintenanceUpdate.Checked) sql += "1, "; else sql += "0, ";
                 if (chkAccessLevel.Checked) sql += "1)"; else sql += "0)";
@@ -242,7 +242,7 @@ private void RefreshEmployeeList()
             this.chkAlarmCodeSetting = new System.Windows.Forms.CheckBox();
             this.chkReports = new System.Windows.Forms.CheckBox();
             this.chkProductTracibility = new System.Windows.Forms.CheckBox();
-            this.chkMaintenanceTacebility = new System.Windows.Forms.CheckBox();
+            this.chkMaintenanceTracibility = new System.Windows.Forms.CheckBox();
             this.chkDowntimeTracibility = new System.Windows.Forms.CheckBox();
             this.chkMaintenanceUpdate = new System.Windows.Forms.CheckBox();
             this.lvOperators = new System.Windows.Forms.ListView();
@@ -314,15 +314,15 @@ private void RefreshEmployeeList()
             this.chkProductTracibility.Text = "Product Tracibility";
             this.chkProductTracibility.UseVisualStyleBackColor = true;
             // 
-            // chkMaintenanceTacebility
+            // chkMaintenanceTracibility
             // 
-            this.chkMaintenanceTacebility.AutoSize = true;
-            this.chkMaintenanceTacebility.Location = new System.Drawing.Point(511, 231);
-            this.chkMaintenanceTacebility.Name = "chkMaintenanceTacebility";
-            this.chkMaintenanceTacebility.Size = new System.Drawing.Size(139, 17);
-            this.chkMaintenanceTacebility.TabIndex = 5;
-            this.chkMaintenanceTacebility.Text = "Maintenance Tracebility";
-            this.chkMaintenanceTacebility.UseVisualStyleBackColor = true;
+            this.chkMaintenanceTracibility.AutoSize = true;
+            this.chkMaintenanceTracibility.Location = new System.Drawing.Point(511, 231);
+            this.chkMaintenanceTracibility.Name = "chkMaintenanceTracibility";
+            this.chkMaintenanceTracibility.Size = new System.Drawing.Size(139, 17);
+            this.chkMaintenanceTracibility.TabIndex = 5;
+            this.chkMaintenanceTracibility.Text = "Maintenance Tracebility";
+            this.chkMaintenanceTracibility.UseVisualStyleBackColor = true;
             // 
             // chkDowntimeTracibility
             // 
@@ -509,7 +509,7 @@ private void RefreshEmployeeList()
             // frmAccessLevel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(882, 382);            this.Controls.Add(this.btnSetByRole);            this.Controls.Add(this.chkMachineStatusControl);            this.Controls.Add(this.txtUserId);            this.Controls.Add(this.rbUser);            this.Controls.Add(this.rbRole);            this.Controls.Add(this.lblUserName);            this.Controls.Add(this.chkAccessLevel);            this.Controls.Add(this.btnClose);            this.Controls.Add(this.btnReset);            this.Controls.Add(this.btnConfirm);            this.Controls.Add(this.cboEmployeeRole);            this.Controls.Add(this.lvOperators);            this.Controls.Add(this.chkMaintenanceUpdate);            this.Controls.Add(this.chkDowntimeTracibility);            this.Controls.Add(this.chkMaintenanceTacebility);            this.Controls.Add(this.chkProductTracibility);            this.Controls.Add(this.chkReports);            this.Controls.Add(this.chkAlarmCodeSetting);            this.Controls.Add(this.chkUsersOperatorEntry);
+            this.ClientSize = new System.Drawing.Size(882, 382);            this.Controls.Add(this.btnSetByRole);            this.Controls.Add(this.chkMachineStatusControl);            this.Controls.Add(this.txtUserId);            this.Controls.Add(this.rbUser);            this.Controls.Add(this.rbRole);            this.Controls.Add(this.lblUserName);            this.Controls.Add(this.chkAccessLevel);            this.Controls.Add(this.btnClose);            this.Controls.Add(this.btnReset);            this.Controls.Add(this.btnConfirm);            this.Controls.Add(this.cboEmployeeRole);            this.Controls.Add(this.lvOperators);            this.Controls.Add(this.chkMaintenanceUpdate);            this.Controls.Add(this.chkDowntimeTracibility);            this.Controls.Add(this.chkMaintenanceTracibility);            this.Controls.Add(this.chkProductTracibility);            this.Controls.Add(this.chkReports);            this.Controls.Add(this.chkAlarmCodeSetting);            this.Controls.Add(this.chkUsersOperatorEntry);
             this.Controls.Add(this.chkModelRecipeSetting);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;

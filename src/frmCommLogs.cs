@@ -52,16 +52,16 @@ namespace proDispensing
                 }
                 strPrevLog = Variables.strReceivedString;
 
-                Incoming i = new Incoming();
-                i.ProcessIncoming(Variables.strReceivedString);
+                Incoming cIncoming = new Incoming();
+                cIncoming.ProcessIncoming(Variables.strReceivedString);
 
-                if (i.boolRobtFeedack1)
+                if (cIncoming.boolRobotFeedback1)
                 {
                     sb.Clear();
                     sb.Append("Feedback Model 1");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>Act " + sb + "\n");
 
-                    i.boolError1 = false;
+                    cIncoming.boolError1 = false;
 
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
@@ -74,13 +74,13 @@ namespace proDispensing
 
                     turn_on_green_light();
                 }
-                if (i.boolRobtFeedack2)
+                if (cIncoming.boolRobotFeedback2)
                 {
                     sb.Clear();
                     sb.Append("Feedback Model 2");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>Act " + sb + "\n");
 
-                    i.boolError1 = false;
+                    cIncoming.boolError1 = false;
 
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
@@ -94,13 +94,13 @@ namespace proDispensing
 
                     turn_on_green_light();
                 }
-                if (i.boolRobtFeedack3)
+                if (cIncoming.boolRobotFeedback3)
                 {
                     sb.Clear();
                     sb.Append("Feedback Model 3");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>Act " + sb + "\n");
 
-                    i.boolError1 = false;
+                    cIncoming.boolError1 = false;
 
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
@@ -114,13 +114,13 @@ namespace proDispensing
 
                     turn_on_green_light();
                 }
-                if (i.boolRobtFeedack4)
+                if (cIncoming.boolRobotFeedback4)
                 {
                     sb.Clear();
                     sb.Append("Feedback Dispenser Cleaning");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>Act " + sb + "\n");
 
-                    i.boolError1 = false;
+                    cIncoming.boolError1 = false;
 
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
@@ -131,14 +131,14 @@ namespace proDispensing
                     turn_on_green_light();
                 }
 
-                i.ProcessIncoming(Variables.strAlarmString);
-                if (i.boolError1)
+                cIncoming.ProcessIncoming(Variables.strAlarmString);
+                if (cIncoming.boolError1)
                 {
                     sb.Clear();
                     sb.Append("Air supply low");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError1 = false;
+                    cIncoming.boolError1 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -149,13 +149,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '1' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError2)
+                if (cIncoming.boolError2)
                 {
                     sb.Clear();
                     sb.Append("Gripper not open");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError2 = false;
+                    cIncoming.boolError2 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -166,13 +166,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '2' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError3)
+                if (cIncoming.boolError3)
                 {
                     sb.Clear();
                     sb.Append("Gripper not close");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError3 = false;
+                    cIncoming.boolError3 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -183,13 +183,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '3' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError4)
+                if (cIncoming.boolError4)
                 {
                     sb.Clear();
                     sb.Append("Cylinder 2, tray 1 not on (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError4 = false;
+                    cIncoming.boolError4 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -200,13 +200,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '4' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError5)
+                if (cIncoming.boolError5)
                 {
                     sb.Clear();
                     sb.Append("Cylinder 2, tray 1 not off (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError5 = false;
+                    cIncoming.boolError5 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -217,13 +217,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '5' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError6)
+                if (cIncoming.boolError6)
                 {
                     sb.Clear();
                     sb.Append("Cylinder 1, tray 1 not on (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError6 = false;
+                    cIncoming.boolError6 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -234,13 +234,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '6' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError7)
+                if (cIncoming.boolError7)
                 {
                     sb.Clear();
                     sb.Append("Cylinder 1, tray 1 not off (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError7 = false;
+                    cIncoming.boolError7 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -251,13 +251,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '7' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError8)
+                if (cIncoming.boolError8)
                 {
                     sb.Clear();
                     sb.Append("Cylinder 2, tray 2 not on (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError8 = false;
+                    cIncoming.boolError8 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -268,13 +268,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '8' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError9)
+                if (cIncoming.boolError9)
                 {
                     sb.Clear();
                     sb.Append("Cylinder 2, tray 2 not off (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError9 = false;
+                    cIncoming.boolError9 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -285,13 +285,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '9' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError10)
+                if (cIncoming.boolError10)
                 {
                     sb.Clear();
                     sb.Append("Cylinder 1, tray 2 not on (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError10 = false;
+                    cIncoming.boolError10 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -302,13 +302,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '10' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError11)
+                if (cIncoming.boolError11)
                 {
                     sb.Clear();
                     sb.Append("Cylinder 1, tray 2 not off (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError11 = false;
+                    cIncoming.boolError11 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -319,13 +319,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '11' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError12)
+                if (cIncoming.boolError12)
                 {
                     sb.Clear();
                     sb.Append("Sensor 2, tray 1 not on (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError12 = false;
+                    cIncoming.boolError12 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -336,13 +336,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '12' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError13)
+                if (cIncoming.boolError13)
                 {
                     sb.Clear();
                     sb.Append("Sensor 2, tray 1 not off (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError13 = false;
+                    cIncoming.boolError13 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -353,13 +353,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '13' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError14)
+                if (cIncoming.boolError14)
                 {
                     sb.Clear();
                     sb.Append("Sensor 2, tray 2 not on (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError14 = false;
+                    cIncoming.boolError14 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -370,13 +370,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '14' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError15)
+                if (cIncoming.boolError15)
                 {
                     sb.Clear();
                     sb.Append("Sensor 2, tray 2 not off (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError15 = false;
+                    cIncoming.boolError15 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -387,13 +387,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '15' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError16)
+                if (cIncoming.boolError16)
                 {
                     sb.Clear();
                     sb.Append("Sensor 1, tray 1 not on (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError16 = false;
+                    cIncoming.boolError16 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -404,13 +404,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '16' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError17)
+                if (cIncoming.boolError17)
                 {
                     sb.Clear();
                     sb.Append("Sensor 1, tray 1 not off (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError17 = false;
+                    cIncoming.boolError17 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -421,13 +421,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '17' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError18)
+                if (cIncoming.boolError18)
                 {
                     sb.Clear();
                     sb.Append("Sensor 1, tray 2 not on (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError18 = false;
+                    cIncoming.boolError18 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -438,13 +438,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '18' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError19)
+                if (cIncoming.boolError19)
                 {
                     sb.Clear();
                     sb.Append("Sensor 1, tray 2 not off (Loading tray)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError19 = false;
+                    cIncoming.boolError19 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -455,13 +455,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '19' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError20)
+                if (cIncoming.boolError20)
                 {
                     sb.Clear();
                     sb.Append("Unload tray 1 busy");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError20 = false;
+                    cIncoming.boolError20 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -472,13 +472,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '20' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError21)
+                if (cIncoming.boolError21)
                 {
                     sb.Clear();
                     sb.Append("Unload tray 2 busy");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError21 = false;
+                    cIncoming.boolError21 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -489,13 +489,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '21' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError22)
+                if (cIncoming.boolError22)
                 {
                     sb.Clear();
                     sb.Append("Unload Tray 1 Warming");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError22 = false;
+                    cIncoming.boolError22 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -506,13 +506,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '22' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError23)
+                if (cIncoming.boolError23)
                 {
                     sb.Clear();
                     sb.Append("Unload Tray 2 Warning");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError23 = false;
+                    cIncoming.boolError23 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -523,13 +523,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '23' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError24)
+                if (cIncoming.boolError24)
                 {
                     sb.Clear();
                     sb.Append("Purging bin missing");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError24 = false;
+                    cIncoming.boolError24 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -540,13 +540,13 @@ namespace proDispensing
                     strQry += "where alarm_code = '24' ";
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
-                if (i.boolError25)
+                if (cIncoming.boolError25)
                 {
                     sb.Clear();
                     sb.Append("Vision not ready (Invalid Output)");
                     txtCommLogs.AppendText(DateTime.Now.ToString() + " >>ERR " + sb + "\n");
 
-                    i.boolError25 = false;
+                    cIncoming.boolError25 = false;
                     strQry = "insert into tbl_comm_log (date, time, rec_data) values ";
                     strQry += "('" + DateTime.Now.ToString("yyyy-MM-dd") + "', ";
                     strQry += "'" + DateTime.Now.ToString("HH:mm:ss") + "', ";
@@ -558,7 +558,7 @@ namespace proDispensing
                     db.RunInsertDeleteUpdateQry(strQry);
                 }
 
-                i.ProcessIncoming(Variables.strReceivedString);
+                cIncoming.ProcessIncoming(Variables.strReceivedString);
             }
         }
         private bool CheckForDuplicateForm(Form newForm)

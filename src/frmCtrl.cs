@@ -38,7 +38,7 @@ namespace proDispensing {
 
         public frmCtrl() {
 			InitializeComponent ();
-            RefreshRecepiList();
+            RefreshRecipeList();
 
             sql = "select * from tbl_setting";
             tbl = obj.GetRecords(sql);
@@ -53,20 +53,20 @@ namespace proDispensing {
 		}
 
 		private void btnValue_Click(object sender, System.EventArgs e) {
-            CtrlClass obj1 = new CtrlClass();
-            obj1.WriteOutput(strRobotIP, 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
+            CtrlClass objCtrl = new CtrlClass();
+            objCtrl.WriteOutput(strRobotIP, 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
 
             
 
 		}
 
         private void btnStart_Click (object sender, EventArgs e) {
-            CtrlClass obj1 = new CtrlClass();
+            CtrlClass objCtrl = new CtrlClass();
             if ((LockUpperDoor() & LockLowerDoor()) == 0) { //--the robot starts only behind locked doors
                 MessageBox.Show("Doors Could Not Be Locked.");
                 return;
             }
-            obj1.WriteOutput(strRobotIP, 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
+            objCtrl.WriteOutput(strRobotIP, 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
             if (lvRecipe.SelectedItems.Count > 0 && lvRecipe.SelectedItems[0].Text == "1") {
 
                 frmModelAB newForm = new frmModelAB();
@@ -95,7 +95,7 @@ namespace proDispensing {
             }
         }
 
-        private void RefreshRecepiList() {
+        private void RefreshRecipeList() {
 
             string sql;
             DataTable tbl = new DataTable();
@@ -117,39 +117,39 @@ namespace proDispensing {
         }
 
         private int LockUpperDoor() {
-            int iErr = 0;
-            Moxa objA = new Moxa();
-            iErr = objA.WriteOutput(strMoxaIP, 502, 4, true);
-            iErr &= objA.WriteOutput(strMoxaIP, 502, 5, true);
+            int intResult = 0;
+            Moxa objMoxa = new Moxa();
+            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 4, true);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 5, true);
 
-            return iErr;
+            return intResult;
         }
 
         private int LockLowerDoor() {
-            int iErr = 0;
-            Moxa obj = new Moxa();
-            iErr = obj.WriteOutput(strMoxaIP, 502, 6, true);
-            iErr &= obj.WriteOutput(strMoxaIP, 502, 7, true);
+            int intResult = 0;
+            Moxa objMoxa = new Moxa();
+            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 6, true);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 7, true);
 
-            return iErr;
+            return intResult;
         }
 
         private int UnLockUpperDoor() {
-            int iErr = 0;
-            Moxa obj2 = new Moxa();
-            iErr = obj2.WriteOutput(strMoxaIP, 502, 4, false);
-            iErr &= obj2.WriteOutput(strMoxaIP, 502, 5, false);
+            int intResult = 0;
+            Moxa objMoxa = new Moxa();
+            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 4, false);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 5, false);
 
-            return iErr;
+            return intResult;
         }
 
         private int UnLockLowerDoor() {
-            int iErr = 0;
+            int intResult = 0;
 
-            Moxa obj = new Moxa();
-            iErr = obj.WriteOutput(strMoxaIP, 502, 6, false);
-            iErr &= obj.WriteOutput(strMoxaIP, 502, 7, false);
-            return iErr;
+            Moxa objMoxa = new Moxa();
+            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 6, false);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 7, false);
+            return intResult;
         }
 
         private void lvRecipe_Click(object sender, EventArgs e) {
@@ -159,8 +159,8 @@ namespace proDispensing {
 
         private void timerRegisters_Tick(object sender, EventArgs e) {
             try {
-                CtrlClass obj1 = new CtrlClass();
-                int[] intValue = obj1.intReadInput(strRobotIP, 502, 131);
+                CtrlClass objCtrl = new CtrlClass();
+                int[] intValue = objCtrl.intReadInput(strRobotIP, 502, 131);
                 txt131.Text = intValue[0].ToString();
                 txt132.Text = intValue[1].ToString();
                 txt133.Text = intValue[2].ToString();
@@ -169,16 +169,16 @@ namespace proDispensing {
         }
 
         private void btnStop_Click(object sender, EventArgs e) {
-            CtrlClass obj = new CtrlClass();
+            CtrlClass objCtrl = new CtrlClass();
 
-            obj.WriteOutput(strRobotIP, 502, 128, 0);
+            objCtrl.WriteOutput(strRobotIP, 502, 128, 0);
             System.Threading.Thread.Sleep(500);
-            obj.WriteOutput(strRobotIP, 502, 129, 0);
+            objCtrl.WriteOutput(strRobotIP, 502, 129, 0);
 
             System.Threading.Thread.Sleep(500);
 
-            Incoming obj1 = new Incoming();
-            obj1.strGlobalMachineStatus = "Stopped";
+            Incoming objIncoming = new Incoming();
+            objIncoming.strGlobalMachineStatus = "Stopped";
             UnLockUpperDoor();
             UnLockLowerDoor();
             turn_on_yellow_light();
@@ -196,21 +196,21 @@ namespace proDispensing {
         }
 
         private void turn_on_yellow_light() {
-            Moxa obj = new Moxa();
-            if (obj.WriteOutput(strMoxaIP, 502, 16, false) == 0) {
+            Moxa objMoxa = new Moxa();
+            if (objMoxa.WriteOutput(strMoxaIP, 502, 16, false) == 0) {
 
             }
-            if (obj.WriteOutput(strMoxaIP, 502, 19, false) == 0) {
+            if (objMoxa.WriteOutput(strMoxaIP, 502, 19, false) == 0) {
 
             }
-            if (obj.WriteOutput(strMoxaIP, 502, 17, false) == 0) {
+            if (objMoxa.WriteOutput(strMoxaIP, 502, 17, false) == 0) {
 
             }
-            if (obj.WriteOutput(strMoxaIP, 502, 18, false) == 0) {
+            if (objMoxa.WriteOutput(strMoxaIP, 502, 18, false) == 0) {
 
             }
-            obj.SetOn(strMoxaIP, 502, 1);
-            if (obj.WriteOutput(strMoxaIP, 502, 17, true) == 0) {
+            objMoxa.SetOn(strMoxaIP, 502, 1);
+            if (objMoxa.WriteOutput(strMoxaIP, 502, 17, true) == 0) {
 
             }
         }

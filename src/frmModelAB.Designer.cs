@@ -32,7 +32,7 @@ namespace proDispensing
             groupBox2 = new System.Windows.Forms.GroupBox();
             label21 = new System.Windows.Forms.Label();
             label19 = new System.Windows.Forms.Label();
-            lblReected = new System.Windows.Forms.Label();
+            lblRejected = new System.Windows.Forms.Label();
             lblSelectedModel = new System.Windows.Forms.Label();
             label17 = new System.Windows.Forms.Label();
             lblTargetOutput = new System.Windows.Forms.Label();
@@ -152,7 +152,7 @@ namespace proDispensing
             // 
             groupBox2.Controls.Add(label21);
             groupBox2.Controls.Add(label19);
-            groupBox2.Controls.Add(lblReected);
+            groupBox2.Controls.Add(lblRejected);
             groupBox2.Controls.Add(lblSelectedModel);
             groupBox2.Controls.Add(label17);
             groupBox2.Controls.Add(lblTargetOutput);
@@ -187,15 +187,15 @@ namespace proDispensing
             label19.TabIndex = 28;
             label19.Text = "Target Output";
             // 
-            // lblReected
+            // lblRejected
             // 
-            lblReected.AutoSize = true;
-            lblReected.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            lblReected.Location = new System.Drawing.Point(822, 53);
-            lblReected.Name = "lblReected";
-            lblReected.Size = new System.Drawing.Size(20, 24);
-            lblReected.TabIndex = 29;
-            lblReected.Text = "0";
+            lblRejected.AutoSize = true;
+            lblRejected.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            lblRejected.Location = new System.Drawing.Point(822, 53);
+            lblRejected.Name = "lblRejected";
+            lblRejected.Size = new System.Drawing.Size(20, 24);
+            lblRejected.TabIndex = 29;
+            lblRejected.Text = "0";
             // 
             // lblSelectedModel
             // 
@@ -475,7 +475,7 @@ namespace proDispensing
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.Label lblReected;
+        private System.Windows.Forms.Label lblRejected;
         private System.Windows.Forms.Label lblSelectedModel;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label lblTargetOutput;

@@ -12,7 +12,7 @@ namespace proDispensing
         private frmMain m_parent = null;
         private string strPrevStation = "";
         private string strPrevStationProgress = "";
-        private bool boolRejecCounted = false;
+        private bool boolRejectCounted = false;
         private int intUnitCount = 0;
         private int intUPH = 0;
         private Incoming cIncoming = new Incoming();
@@ -165,7 +165,7 @@ namespace proDispensing
             if (double.TryParse(cIncoming.strCycleTime, out dblCycleTime) && dblCycleTime > 0) intUPH = (int)(3600 / dblCycleTime);
 
             lblUnitCount.Text = intUnitCount.ToString();
-            lblReected.Text = cVariables.GetUnitRejected(Variables.strCurrentUserId, Variables.strCurrentModelId).ToString();
+            lblRejected.Text = cVariables.GetUnitRejected(Variables.strCurrentUserId, Variables.strCurrentModelId).ToString();
             lblUph.Text = intUPH + "/" + Variables.strMachineStatus;
             lblIdleTime.Text = Variables.intCumulativeIdleTime.ToString();
             lblCycleTime.Text = cIncoming.strCycleTime;

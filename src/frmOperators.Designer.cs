@@ -34,7 +34,7 @@ namespace proDispensing
         /// </summary>
         private void InitializeComponent()
         {
-            this.txtEnployeeRecId = new System.Windows.Forms.TextBox();
+            this.txtEmployeeRecId = new System.Windows.Forms.TextBox();
             this.cboEmployeeRole = new System.Windows.Forms.ComboBox();
             this.btnEmployeeSave = new System.Windows.Forms.Button();
             this.btnEmployeeRemove = new System.Windows.Forms.Button();
@@ -62,13 +62,13 @@ namespace proDispensing
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
-            // txtEnployeeRecId
+            // txtEmployeeRecId
             // 
-            this.txtEnployeeRecId.Location = new System.Drawing.Point(403, 36);
-            this.txtEnployeeRecId.Name = "txtEnployeeRecId";
-            this.txtEnployeeRecId.Size = new System.Drawing.Size(21, 20);
-            this.txtEnployeeRecId.TabIndex = 65;
-            this.txtEnployeeRecId.Visible = false;
+            this.txtEmployeeRecId.Location = new System.Drawing.Point(403, 36);
+            this.txtEmployeeRecId.Name = "txtEmployeeRecId";
+            this.txtEmployeeRecId.Size = new System.Drawing.Size(21, 20);
+            this.txtEmployeeRecId.TabIndex = 65;
+            this.txtEmployeeRecId.Visible = false;
             // 
             // cboEmployeeRole
             // 
@@ -284,7 +284,7 @@ namespace proDispensing
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(717, 481);
             this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.txtEnployeeRecId);
+            this.Controls.Add(this.txtEmployeeRecId);
             this.Controls.Add(this.cboEmployeeRole);
             this.Controls.Add(this.label22);
             this.Controls.Add(this.btnEmployeeSave);
@@ -314,7 +314,7 @@ namespace proDispensing
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtEnployeeRecId;
+        private System.Windows.Forms.TextBox txtEmployeeRecId;
         private System.Windows.Forms.ComboBox cboEmployeeRole;
         private System.Windows.Forms.Button btnEmployeeSave;
         private System.Windows.Forms.Button btnEmployeeRemove;

@@ -57,7 +57,7 @@ namespace proDispensing
             if (strInputMode == "View")
             {
                 strMode = "View";
-                ControllsState(false);
+                ControlsState(false);
                 btnEmployeeAdd.Text = "New";
                 btnEmployeeRemove.Enabled = true;   //REMOVE
                 btnEmployeeEdit.Enabled = true;     //EDIT
@@ -66,7 +66,7 @@ namespace proDispensing
             else if (strInputMode == "New")
             {
                 strMode = "New";
-                ControllsState(true);
+                ControlsState(true);
                 btnEmployeeAdd.Text = "Cancel";
                 btnEmployeeRemove.Enabled = false;   //REMOVE
                 btnEmployeeEdit.Enabled = false;     //EDIT
@@ -77,7 +77,7 @@ namespace proDispensing
             else if (strInputMode == "Edit")
             {
                 strMode = "Edit";
-                ControllsState(true);
+                ControlsState(true);
                 btnEmployeeAdd.Text = "Cancel";
                 btnEmployeeRemove.Enabled = false;   //REMOVE
                 btnEmployeeEdit.Enabled = false;     //EDIT
@@ -87,7 +87,7 @@ namespace proDispensing
             txtEmployeeName.Focus();
         }
 
-        private void ControllsState(bool boolState)
+        private void ControlsState(bool boolState)
         {
             txtEmployeeNo.Enabled = boolState;
             txtEmployeeRFID.Enabled = boolState;
@@ -116,7 +116,7 @@ namespace proDispensing
 
         private void lvOperators_Click(object sender, EventArgs e)
         {
-            txtEnployeeRecId.Text = lvOperators.SelectedItems[0].Text;
+            txtEmployeeRecId.Text = lvOperators.SelectedItems[0].Text;
             txtEmployeeNo.Text = lvOperators.SelectedItems[0].SubItems[1].Text;
             txtEmployeeRFID.Text = lvOperators.SelectedItems[0].SubItems[2].Text;
             txtEmployeeName.Text = lvOperators.SelectedItems[0].SubItems[3].Text;
@@ -152,7 +152,7 @@ namespace proDispensing
                 strQry = strQry + "name = '" + MySqlHelper.EscapeString(txtEmployeeName.Text) + "', ";
                 strQry = strQry + "role = '" + MySqlHelper.EscapeString(cboEmployeeRole.GetItemText(cboEmployeeRole.SelectedItem)) + "', ";
                 strQry = strQry + "remarks = '" + MySqlHelper.EscapeString(txtEmployeeRemarks.Text) + "' ";
-                strQry = strQry + "where id = '" + MySqlHelper.EscapeString(txtEnployeeRecId.Text) + "'";
+                strQry = strQry + "where id = '" + MySqlHelper.EscapeString(txtEmployeeRecId.Text) + "'";
 
                 myDB.RunInsertDeleteUpdateQry(strQry);
 

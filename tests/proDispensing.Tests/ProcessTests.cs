@@ -177,7 +177,7 @@ namespace proDispensing.Tests
             Assert.Equal(intReject + 1, Count("tbl_transactions where model_id = '1' and reject = 1"));
             Call(new frmModelAB(), "timerProcess_Tick"); //--a screen opened at REJECT BIN finds that unit recorded
             Assert.Equal(intReject + 1, Count("tbl_transactions where model_id = '1' and reject = 1"));
-            Assert.Equal(cVariables.GetUnitRejected("", "1").ToString(), Get<Label>(cProcess, "lblReected").Text);
+            Assert.Equal(cVariables.GetUnitRejected("", "1").ToString(), Get<Label>(cProcess, "lblRejected").Text);
             string strCycleTime = Get<Label>(cProcess, "lblCycleTime").Text;
             Assert.Equal((int)(3600 / double.Parse(strCycleTime)) + "/" + Variables.strMachineStatus, Get<Label>(cProcess, "lblUph").Text);
             Assert.Equal((Variables.intIdleTime * 1000).ToString(), Get<Label>(cProcess, "lblDownTime").Text);
