@@ -173,59 +173,59 @@ namespace proDispensing
 
         public void LockUpperDoor(string strMoxaIP)
         {
-            WriteOutput(strMoxaIP, 502, 4, false); //--Machine A door
-            WriteOutput(strMoxaIP, 502, 5, false); //--Machine B door
+            WriteOutput(strMoxaIP, intIOModulePort, 4, false); //--Machine A door
+            WriteOutput(strMoxaIP, intIOModulePort, 5, false); //--Machine B door
         }
 
         public void LockLowerDoor(string strMoxaIP)
         {
-            WriteOutput(strMoxaIP, 502, 6, true); //--Loading door A
-            WriteOutput(strMoxaIP, 502, 7, true); //--Loading door B
+            WriteOutput(strMoxaIP, intIOModulePort, 6, true); //--Loading door A
+            WriteOutput(strMoxaIP, intIOModulePort, 7, true); //--Loading door B
         }
 
         public void UnlockUpperDoor(string strMoxaIP)
         {
-            WriteOutput(strMoxaIP, 502, 4, true); //--Machine A door
-            WriteOutput(strMoxaIP, 502, 5, true); //--Machine B door
+            WriteOutput(strMoxaIP, intIOModulePort, 4, true); //--Machine A door
+            WriteOutput(strMoxaIP, intIOModulePort, 5, true); //--Machine B door
         }
 
         public void UnlockLowerDoor(string strMoxaIP)
         {
-            WriteOutput(strMoxaIP, 502, 6, false); //--Loading door A
-            WriteOutput(strMoxaIP, 502, 7, false); //--Loading door B
+            WriteOutput(strMoxaIP, intIOModulePort, 6, false); //--Loading door A
+            WriteOutput(strMoxaIP, intIOModulePort, 7, false); //--Loading door B
         }
 
         public void ClearAllLight(string strMoxaIP)
         {
-            WriteOutput(strMoxaIP, 502, 16, false);
-            WriteOutput(strMoxaIP, 502, 17, false);
-            WriteOutput(strMoxaIP, 502, 18, false);
-            WriteOutput(strMoxaIP, 502, 19, false);
+            WriteOutput(strMoxaIP, intIOModulePort, 16, false);
+            WriteOutput(strMoxaIP, intIOModulePort, 17, false);
+            WriteOutput(strMoxaIP, intIOModulePort, 18, false);
+            WriteOutput(strMoxaIP, intIOModulePort, 19, false);
         }
         public void GreenLightOn(string strMoxaIP)
         {
             ClearAllLight(strMoxaIP);
-            SetOn(strMoxaIP, 502, 1);
-            WriteOutput(strMoxaIP, 502, 18, true);
+            SetOn(strMoxaIP, intIOModulePort, 1);
+            WriteOutput(strMoxaIP, intIOModulePort, 18, true);
         }
         public void YellowLightOn(string strMoxaIP)
         {
             ClearAllLight(strMoxaIP);
-            SetOn(strMoxaIP, 502, 1);
-            WriteOutput(strMoxaIP, 502, 17, true);
+            SetOn(strMoxaIP, intIOModulePort, 1);
+            WriteOutput(strMoxaIP, intIOModulePort, 17, true);
         }
         public void RedLightOn(string strMoxaIP)
         {
             ClearAllLight(strMoxaIP);
-            SetPulse(strMoxaIP, 502, 0);
-            WriteOutput(strMoxaIP, 502, 16, true);
+            SetPulse(strMoxaIP, intIOModulePort, 0);
+            WriteOutput(strMoxaIP, intIOModulePort, 16, true);
         }
 
         public void BuzzerOn(string strMoxaIP)
         {
             ClearAllLight(strMoxaIP);
-            SetPulse(strMoxaIP, 502, 0);
-            WriteOutput(strMoxaIP, 502, 19, true);
+            SetPulse(strMoxaIP, intIOModulePort, 0);
+            WriteOutput(strMoxaIP, intIOModulePort, 19, true);
         }
     }
 }

@@ -66,8 +66,8 @@ namespace proDispensing
             int intResult = 0;
 
             Moxa objMoxa = new Moxa();
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 4, true);
-            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 5, true);            
+            intResult = objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 4, true);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 5, true);            
 
             return intResult;
         }
@@ -77,8 +77,8 @@ namespace proDispensing
             int intResult = 0;
 
             Moxa objMoxa = new Moxa();
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 6, true);
-            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 7, true);            
+            intResult = objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 6, true);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 7, true);            
 
             return intResult;
         }
@@ -88,8 +88,8 @@ namespace proDispensing
             int intResult = 0;
 
             Moxa objMoxa = new Moxa();
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 4, false);
-            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 5, false);
+            intResult = objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 4, false);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 5, false);
 
             return intResult;
         }
@@ -99,8 +99,8 @@ namespace proDispensing
             int intResult = 0;
 
             Moxa objMoxa = new Moxa();
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 6, false);
-            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 7, false);
+            intResult = objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 6, false);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 7, false);
 
             return intResult;
         }

@@ -70,7 +70,7 @@ namespace proDispensing
                     db.RunInsertDeleteUpdateQry(strQry);
 
                     CtrlClass ctrlclass = new CtrlClass();
-                    ctrlclass.WriteOutput(strRobotIP, 502, 129, 1);
+                    ctrlclass.WriteOutput(strRobotIP, ctrlclass.intRobotPort, 129, 1);
 
                     turn_on_green_light();
                 }
@@ -89,7 +89,7 @@ namespace proDispensing
                     db.RunInsertDeleteUpdateQry(strQry);
 
                     CtrlClass ctrlclass = new CtrlClass();
-                    ctrlclass.WriteOutput(strRobotIP, 502, 129, 1);
+                    ctrlclass.WriteOutput(strRobotIP, ctrlclass.intRobotPort, 129, 1);
 
 
                     turn_on_green_light();
@@ -109,7 +109,7 @@ namespace proDispensing
                     db.RunInsertDeleteUpdateQry(strQry);
 
                     CtrlClass ctrlclass = new CtrlClass();
-                    ctrlclass.WriteOutput(strRobotIP, 502, 129, 1);
+                    ctrlclass.WriteOutput(strRobotIP, ctrlclass.intRobotPort, 129, 1);
 
 
                     turn_on_green_light();
@@ -595,29 +595,29 @@ namespace proDispensing
         {
             Moxa mx = new Moxa();
 
-            if (mx.WriteOutput(strMoxaIP, 502, 16, false) == 0)
+            if (mx.WriteOutput(strMoxaIP, mx.intIOModulePort, 16, false) == 0)
             {
             }
 
-            if (mx.WriteOutput(strMoxaIP, 502, 17, false) == 0)
+            if (mx.WriteOutput(strMoxaIP, mx.intIOModulePort, 17, false) == 0)
             {
             }
 
-            if (mx.WriteOutput(strMoxaIP, 502, 18, false) == 0)
+            if (mx.WriteOutput(strMoxaIP, mx.intIOModulePort, 18, false) == 0)
             {
             }
 
-            if (mx.WriteOutput(strMoxaIP, 502, 19, false) == 0)
+            if (mx.WriteOutput(strMoxaIP, mx.intIOModulePort, 19, false) == 0)
             {
             }
 
-            if (mx.WriteOutput(strMoxaIP, 502, 20, false) == 0)
+            if (mx.WriteOutput(strMoxaIP, mx.intIOModulePort, 20, false) == 0)
             {
             }
 
-            mx.SetOn(strMoxaIP, 502, 1);
+            mx.SetOn(strMoxaIP, mx.intIOModulePort, 1);
 
-            if (mx.WriteOutput(strMoxaIP, 502, 18, true) == 0)
+            if (mx.WriteOutput(strMoxaIP, mx.intIOModulePort, 18, true) == 0)
             {
             }
 

@@ -54,7 +54,7 @@ namespace proDispensing {
 
 		private void btnValue_Click(object sender, System.EventArgs e) {
             CtrlClass objCtrl = new CtrlClass();
-            objCtrl.WriteOutput(strRobotIP, 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
+            objCtrl.WriteOutput(strRobotIP, objCtrl.intRobotPort, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
 
             
 
@@ -66,7 +66,7 @@ namespace proDispensing {
                 MessageBox.Show("Doors Could Not Be Locked.");
                 return;
             }
-            objCtrl.WriteOutput(strRobotIP, 502, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
+            objCtrl.WriteOutput(strRobotIP, objCtrl.intRobotPort, Int16.Parse(txtPosition.Text), Int16.Parse(txtValue.Text));
             if (lvRecipe.SelectedItems.Count > 0 && lvRecipe.SelectedItems[0].Text == "1") {
 
                 frmModelAB newForm = new frmModelAB();
@@ -119,8 +119,8 @@ namespace proDispensing {
         private int LockUpperDoor() {
             int intResult = 0;
             Moxa objMoxa = new Moxa();
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 4, true);
-            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 5, true);
+            intResult = objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 4, true);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 5, true);
 
             return intResult;
         }
@@ -128,8 +128,8 @@ namespace proDispensing {
         private int LockLowerDoor() {
             int intResult = 0;
             Moxa objMoxa = new Moxa();
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 6, true);
-            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 7, true);
+            intResult = objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 6, true);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 7, true);
 
             return intResult;
         }
@@ -137,8 +137,8 @@ namespace proDispensing {
         private int UnLockUpperDoor() {
             int intResult = 0;
             Moxa objMoxa = new Moxa();
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 4, false);
-            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 5, false);
+            intResult = objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 4, false);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 5, false);
 
             return intResult;
         }
@@ -147,8 +147,8 @@ namespace proDispensing {
             int intResult = 0;
 
             Moxa objMoxa = new Moxa();
-            intResult = objMoxa.WriteOutput(strMoxaIP, 502, 6, false);
-            intResult &= objMoxa.WriteOutput(strMoxaIP, 502, 7, false);
+            intResult = objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 6, false);
+            intResult &= objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 7, false);
             return intResult;
         }
 
@@ -160,7 +160,7 @@ namespace proDispensing {
         private void timerRegisters_Tick(object sender, EventArgs e) {
             try {
                 CtrlClass objCtrl = new CtrlClass();
-                int[] intValue = objCtrl.intReadInput(strRobotIP, 502, 131);
+                int[] intValue = objCtrl.intReadInput(strRobotIP, objCtrl.intRobotPort, 131);
                 txt131.Text = intValue[0].ToString();
                 txt132.Text = intValue[1].ToString();
                 txt133.Text = intValue[2].ToString();
@@ -171,9 +171,9 @@ namespace proDispensing {
         private void btnStop_Click(object sender, EventArgs e) {
             CtrlClass objCtrl = new CtrlClass();
 
-            objCtrl.WriteOutput(strRobotIP, 502, 128, 0);
+            objCtrl.WriteOutput(strRobotIP, objCtrl.intRobotPort, 128, 0);
             System.Threading.Thread.Sleep(500);
-            objCtrl.WriteOutput(strRobotIP, 502, 129, 0);
+            objCtrl.WriteOutput(strRobotIP, objCtrl.intRobotPort, 129, 0);
 
             System.Threading.Thread.Sleep(500);
 
@@ -197,20 +197,20 @@ namespace proDispensing {
 
         private void turn_on_yellow_light() {
             Moxa objMoxa = new Moxa();
-            if (objMoxa.WriteOutput(strMoxaIP, 502, 16, false) == 0) {
+            if (objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 16, false) == 0) {
 
             }
-            if (objMoxa.WriteOutput(strMoxaIP, 502, 19, false) == 0) {
+            if (objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 19, false) == 0) {
 
             }
-            if (objMoxa.WriteOutput(strMoxaIP, 502, 17, false) == 0) {
+            if (objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 17, false) == 0) {
 
             }
-            if (objMoxa.WriteOutput(strMoxaIP, 502, 18, false) == 0) {
+            if (objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 18, false) == 0) {
 
             }
-            objMoxa.SetOn(strMoxaIP, 502, 1);
-            if (objMoxa.WriteOutput(strMoxaIP, 502, 17, true) == 0) {
+            objMoxa.SetOn(strMoxaIP, objMoxa.intIOModulePort, 1);
+            if (objMoxa.WriteOutput(strMoxaIP, objMoxa.intIOModulePort, 17, true) == 0) {
 
             }
         }

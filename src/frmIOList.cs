@@ -27,7 +27,7 @@ namespace proDispensing
             lvIO.Items.Clear();
 
             Wago obj = new Wago();
-            obj.intReadInput(strWagoIP, 502, 0);
+            obj.intReadInput(strWagoIP, obj.intWagoPort, 0);
 
             ListViewItem item1 = lvIO.Items.Add("Loading tray 1_Cylinder2_ Close");
             if (obj.boolInputValue[0]) {

@@ -267,7 +267,7 @@ namespace proDispensing
             Moxa cMoxa = new Moxa();
             frmAlarm cAlarm = new frmAlarm();
 
-            if (cMoxa.intReadInput(strMoxaIP, 502, 0) == 1)
+            if (cMoxa.intReadInput(strMoxaIP, cMoxa.intIOModulePort, 0) == 1)
             {
                 if (cMoxa.boolInputValue[0])
                 {

@@ -70,19 +70,19 @@ namespace proDispensing
                 return;
             }
             CtrlClass ctrlobj = new CtrlClass();
-            ctrlobj.WriteOutput(strRobotIP, 502, 128, 3); //--Stamping Mode
+            ctrlobj.WriteOutput(strRobotIP, ctrlobj.intRobotPort, 128, 3); //--Stamping Mode
             Thread.Sleep(1500);
-            ctrlobj.WriteOutput(strRobotIP, 502, 129, 1); //--Write Start Run
+            ctrlobj.WriteOutput(strRobotIP, ctrlobj.intRobotPort, 129, 1); //--Write Start Run
             Thread.Sleep(200);
-            ctrlobj.WriteOutput(strRobotIP, 502, 134, Variables.intRunQty); //--write run qty
+            ctrlobj.WriteOutput(strRobotIP, ctrlobj.intRobotPort, 134, Variables.intRunQty); //--write run qty
         }
 
         private void Stop()
         {
             CtrlClass ctrlobj = new CtrlClass();
-            ctrlobj.WriteOutput(strRobotIP, 502, 128, 0); //--Stamping Mode
+            ctrlobj.WriteOutput(strRobotIP, ctrlobj.intRobotPort, 128, 0); //--Stamping Mode
             Thread.Sleep(500);
-            ctrlobj.WriteOutput(strRobotIP, 502, 129, 0); //--Write Start Run
+            ctrlobj.WriteOutput(strRobotIP, ctrlobj.intRobotPort, 129, 0); //--Write Start Run
             Thread.Sleep(500);
             Incoming incoming = new Incoming();
             incoming.strGlobalMachineStatus = "Stopped";
@@ -98,8 +98,8 @@ namespace proDispensing
             int returnvalue = 0;
 
             Moxa moxaObj = new Moxa();
-            returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 4, true); //--Machine A door
-            returnvalue &= moxaObj.WriteOutput(strMoxaIP, 502, 5, true); //--Machine B door
+            returnvalue = moxaObj.WriteOutput(strMoxaIP, moxaObj.intIOModulePort, 4, true); //--Machine A door
+            returnvalue &= moxaObj.WriteOutput(strMoxaIP, moxaObj.intIOModulePort, 5, true); //--Machine B door
 
             return returnvalue;
         }
@@ -109,8 +109,8 @@ namespace proDispensing
             int returnvalue = 0;
 
             Moxa moxaObj = new Moxa();
-            returnvalue = moxaObj.WriteOutput(strMoxaIP, 502, 6, true); //--Loading door A
-            returnvalue &= moxaObj.WriteOutput(strMoxaIP, 502, 7, true); //--Loading door B
+            returnvalue = moxaObj.WriteOutput(strMoxaIP, moxaObj.intIOModulePort, 6, true); //--Loading door A
+            returnvalue &= moxaObj.WriteOutput(strMoxaIP, moxaObj.intIOModulePort, 7, true); //--Loading door B
 
             return returnvalue;
         }
