@@ -26,8 +26,6 @@ namespace proDispensing
             {
                 cn.Close();
             }
-
-            String strTime = DateTime.Now.ToString("T");
         }
 
         public void RunInsertDeleteUpdateQry(string sql, params MySqlParameter[] parameters)

@@ -43,7 +43,7 @@ namespace proDispensing
                                 strStation = "LOADING";
 
                                 TimeSpan timeDiff = DateTime.Now - dtStartTime;
-                                double dblCycleTime = (double)timeDiff.TotalSeconds;
+                                double dblCycleTime = timeDiff.TotalSeconds;
                                 if (dtStartTime != DateTime.MinValue) strCycleTime = dblCycleTime.ToString(); //--the first LOADING only starts the clock
                                 dtStartTime = DateTime.Now;
                                 break;

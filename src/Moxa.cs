@@ -155,7 +155,7 @@ namespace proDispensing
             {
                 MoxaClient.Connect();
                 bool[] inputs = MoxaClient.ReadDiscreteInputs(intPosition, 4);
-                boolInputValue[0] = Convert.ToBoolean(inputs[0]);
+                boolInputValue[0] = inputs[0];
                 boolInputValue[1] = inputs[1];
                 boolInputValue[2] = inputs[2];
                 boolInputValue[3] = inputs[3];

@@ -35,24 +35,23 @@ namespace proDispensing
                 modbusClient.Connect();
                
                 int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
-                int intvalue = readValue[0];
-                intDoorStatus = intvalue;
+                intDoorStatus = readValue[0];
                 Variables.intDoorStatus = intDoorStatus;
-                string strBit = Convert.ToString(intvalue, 2);
+                string strBit = Convert.ToString(intDoorStatus, 2);
                 while (strBit.Length < 8) strBit = "0" + strBit;
                 for (int i = 0; i < cBit.Length; i++)
                 {
                     cBit[i] = strBit.Substring(i, 1) == "1" ? true : false;
                 }
 
-                boolFrontUpper = Convert.ToBoolean(cBit[0]);
-                boolRearUpper = Convert.ToBoolean(cBit[1]);
-                boolFrontLower = Convert.ToBoolean(cBit[2]);
-                boolRearLower = Convert.ToBoolean(cBit[3]);
-                boolFrontLowerCylinder = Convert.ToBoolean(cBit[4]);
-                boolRearLowerCylinder = Convert.ToBoolean(cBit[5]);
-                boolUndefined1 = Convert.ToBoolean(cBit[6]);
-                boolUndefined2 = Convert.ToBoolean(cBit[7]);
+                boolFrontUpper = cBit[0];
+                boolRearUpper = cBit[1];
+                boolFrontLower = cBit[2];
+                boolRearLower = cBit[3];
+                boolFrontLowerCylinder = cBit[4];
+                boolRearLowerCylinder = cBit[5];
+                boolUndefined1 = cBit[6];
+                boolUndefined2 = cBit[7];
 
 
                 intReturnValue = 1;
@@ -129,9 +128,7 @@ namespace proDispensing
                 modbusClient.Connect();
 
                 int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
-                int intReturnValue = readValue[0];
-
-                return intReturnValue;
+                return readValue[0];
             }
             finally
             {
@@ -147,9 +144,7 @@ namespace proDispensing
                 modbusClient.Connect();
 
                 int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
-                int intReturnValue = readValue[0];
-
-                return intReturnValue;
+                return readValue[0];
             }
             finally
             {
@@ -165,9 +160,7 @@ namespace proDispensing
                 modbusClient.Connect();
 
                 int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
-                int intReturnValue = readValue[0];
-
-                return intReturnValue;
+                return readValue[0];
             }
             finally
             {
@@ -183,9 +176,7 @@ namespace proDispensing
                 modbusClient.Connect();
 
                 int[] readValue = modbusClient.ReadHoldingRegisters(intPosition, 1);
-                int intReturnValue = readValue[0];
-
-                return intReturnValue;
+                return readValue[0];
             }
             finally
             {

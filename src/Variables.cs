@@ -37,7 +37,6 @@ namespace proDispensing
         public int SaveActivityLog(string strUserId, string strActivityDescription)
         {
             string strSQLString;
-            System.Data.DataTable MyDataTable = new System.Data.DataTable();
             DBClass DBC = new DBClass();
 
             strSQLString = "insert into tbl_activity_log (user_id, date, time, description) values (";
@@ -364,7 +363,6 @@ namespace proDispensing
         public void UpdateProductTraceability(string strUserId, string strModelId, string strTransactionType)
         {
             string strSQLString;
-            System.Data.DataTable MyDataTable = new System.Data.DataTable();
             DBClass DBC = new DBClass();
 
             strSQLString = "insert into tbl_transactions (user_id, date, time, model_id, complete, reject) values (";
@@ -389,7 +387,6 @@ namespace proDispensing
         public void UpdateTransaction(string strUserId, string strModelId, string strTransactionType)
         {
             string strSQLString;
-             System.Data.DataTable MyDataTable = new System.Data.DataTable();
             DBClass DBC = new DBClass();
 
             strSQLString = "insert into tbl_transactions (user_id, date, time, model_id, complete, reject) values (";
@@ -415,7 +412,6 @@ namespace proDispensing
         public void LogIdleTime(int intIdleTime)
         {
             string strSQLString;
-            System.Data.DataTable MyDataTable = new System.Data.DataTable();
             DBClass DBC = new DBClass();
 
             strSQLString = "insert into tbl_idle_time_log (user_id, date, time, idle_time) values (";

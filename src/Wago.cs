@@ -19,7 +19,7 @@ namespace proDispensing
                 
 
                 bool[] readValue = modbusClient.ReadCoils(intPosition, 17);
-                boolInputValue[0] = Convert.ToBoolean(readValue[0]);
+                boolInputValue[0] = readValue[0];
                 boolInputValue[1] = readValue[1];
                 boolInputValue[2] = readValue[2];
                 boolInputValue[3] = readValue[3];

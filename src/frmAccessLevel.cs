@@ -58,7 +58,6 @@ private void RefreshEmployeeList()
             lvOperators.Items.Clear();
             for (intCtr = 0; intCtr < tbl.Rows.Count; intCtr++)
             {
-                string strRowNo = intCtr.ToString();
                 ListViewItem myItem = lvOperators.Items.Add(tbl.Rows[intCtr]["id"].ToString());
                 myItem.SubItems.Add(tbl.Rows[intCtr]["operator_no"].ToString());
                 myItem.SubItems.Add(tbl.Rows[intCtr]["rfid"].ToString());

@@ -552,17 +552,13 @@ namespace proDispensing
         /// <param name="e"></param>
         private void timerSignal_Tick(object sender, EventArgs e)
         {
-            string sql;
             Robot cRobot = new Robot();
 
-            sql = "R," + cRobot.RobotFeedback(strRobotIP, cRobot.intRobotStatusPort, cRobot.intRobotFeedbackPosition).ToString();
-            Variables.strReceivedString = sql;
+            Variables.strReceivedString = "R," + cRobot.RobotFeedback(strRobotIP, cRobot.intRobotStatusPort, cRobot.intRobotFeedbackPosition).ToString();
 
-            sql = "S," + cRobot.RobotStation(strRobotIP, cRobot.intRobotStatusPort, cRobot.intRobotStationPosition).ToString();
-            Variables.strReceivedString = sql;
+            Variables.strReceivedString = "S," + cRobot.RobotStation(strRobotIP, cRobot.intRobotStatusPort, cRobot.intRobotStationPosition).ToString();
 
-            sql = "E," + cRobot.RobotAlarm(strRobotIP, cRobot.intRobotStatusPort, cRobot.intRobotAlarmPosition).ToString();
-            Variables.strAlarmString = sql;
+            Variables.strAlarmString = "E," + cRobot.RobotAlarm(strRobotIP, cRobot.intRobotStatusPort, cRobot.intRobotAlarmPosition).ToString();
         }
 
         private void timerLighting_Tick(object sender, EventArgs e)

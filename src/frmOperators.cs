@@ -38,7 +38,6 @@ namespace proDispensing
 
             while (iCount < myTable.Rows.Count)
             {
-                string rowCount = iCount.ToString();
                 ListViewItem listItem = lvOperators.Items.Add(myTable.Rows[iCount]["id"].ToString());
                 listItem.SubItems.Add(myTable.Rows[iCount]["operator_no"].ToString());
                 listItem.SubItems.Add(myTable.Rows[iCount]["rfid"].ToString());
